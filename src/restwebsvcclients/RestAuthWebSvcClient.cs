@@ -24,7 +24,6 @@ using System.Security.Principal;
 using System.Management;
 using Normenex.NAS.Objects.Faults;
 using nasservices.utilities;
-using nasservices.PowerMicHTCService;
 
 namespace nasservices.restwebsvcclients
 {
