@@ -104,7 +104,13 @@ namespace nasservices.restwebsvcclients
         private bool HasSessionExpired()
         {
             bool expired = false;
-            if (null != m_restAuthMgr)
+            // Refused credentials leave a RestAuthMgr without a validation response, so there is
+            // no session token left to end.
+            if (null != m_restAuthMgr && null == m_restAuthMgr.vcr)
+            {
+                expired = true;
+            }
+            else if (null != m_restAuthMgr)
             {
                 DateTime exptime = m_restAuthMgr.vcr.SessionTokenExpirationTime;
                 double minutesleft = exptime.Subtract(DateTime.Now).TotalMinutes;

@@ -1,0 +1,53 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+/// <summary>
+/// Starts the stand-in server in stubs/ on a free loopback port for one test and stops it after.
+/// </summary>
+public sealed class StandInServer : IDisposable
+{
+    public const string LicenseType = "11111111-2222-3333-4444-555555555555";
+    private readonly Process _process;
+    public string Address { get; }
+
+    public StandInServer(params string[] users)
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        Address = "localhost:" + port;
+
+        string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
+        string args = "\"" + Path.Combine(root, "stubs", "NmsServer", "bin", "Release", "net10.0", "NmsServer.dll") + "\""
+            + " --urls https://127.0.0.1:" + port + " --cert \"" + Path.Combine(root, "stubs", "NmsServer", "certs", "localhost.pfx") + "\"";
+        foreach (string user in users)
+            args += " --user " + user;
+        _process = Process.Start(new ProcessStartInfo("dotnet", args) { UseShellExecute = false });
+        for (int i = 0; i < 100; i++)
+        {
+            try
+            {
+                using (new TcpClient("127.0.0.1", port))
+                    return;
+            }
+            catch (SocketException)
+            {
+                Thread.Sleep(100);
+            }
+        }
+        Dispose();
+        throw new InvalidOperationException("The stand-in server did not start");
+    }
+
+    public void Dispose()
+    {
+        if (!_process.HasExited)
+            _process.Kill();
+        _process.WaitForExit();
+    }
+}
