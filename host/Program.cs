@@ -4,8 +4,10 @@
  *
  *   NasHost.exe info
  *   NasHost.exe signin <server address> <user> <password> <licence type GUID>
+ *   NasHost.exe transfer <server address> <user> <password> <licence type GUID> <file> <download path> <log file>
  */
 using System;
+using System.IO;
 using nasservices;
 using nasservices.nmssvcmgr;
 
@@ -27,8 +29,18 @@ static class Program
                     return 1;
                 auth.CloseSession();
                 return 0;
+            case "transfer":
+                if (args.Length < 8)
+                    break;
+                auth = SignIn(args[1], args[2], args[3], args[4]);
+                if (auth == null)
+                    return 1;
+                Transfer((AuthenticationWrapper)auth, args[5], args[6], args[7]);
+                auth.CloseSession();
+                return 0;
         }
-        Console.Error.WriteLine("usage: NasHost.exe info | signin <address> <user> <password> <licence type>");
+        Console.Error.WriteLine("usage: NasHost.exe info | signin <address> <user> <password> <licence type>"
+            + " | transfer <address> <user> <password> <licence type> <file> <download path> <log file>");
         return 2;
     }
 
@@ -53,5 +65,33 @@ static class Program
             return null;
         }
         return auth;
+    }
+
+    /// <summary>
+    /// Uploads the file in chunks of the wrapper's block size, reads its size back, downloads it
+    /// to another path and uploads a log file.
+    /// </summary>
+    static void Transfer(AuthenticationWrapper auth, string file, string downloadPath, string logFile)
+    {
+        ITransferSvc transfer = new TransferWrapper(auth, SvcCommunicationType.eSvcCommREST);
+        string xferGuid = Guid.NewGuid().ToString();
+        byte[] data = File.ReadAllBytes(file);
+        int chunks = 0;
+        for (int offset = 0; offset < data.Length; offset += transfer.BlockSize, chunks++)
+        {
+            byte[] chunk = new byte[Math.Min(transfer.BlockSize, data.Length - offset)];
+            Array.Copy(data, offset, chunk, 0, chunk.Length);
+            transfer.UploadFileChunk(xferGuid, offset, chunk);
+        }
+        long size = transfer.GetFileSize(xferGuid);
+        Console.WriteLine("Uploaded {0} bytes in {1} chunks as {2}; the server holds {3} bytes", data.Length, chunks, xferGuid, size);
+        using (FileStream output = File.Create(downloadPath))
+            for (int offset = 0; offset < size; offset += transfer.BlockSize)
+            {
+                byte[] chunk = transfer.DownloadFileChunk(xferGuid, offset, (int)Math.Min(transfer.BlockSize, size - offset));
+                output.Write(chunk, 0, chunk.Length);
+            }
+        Console.WriteLine("Downloaded to {0}", downloadPath);
+        Console.WriteLine("Log file uploaded: {0}", transfer.UploadLogFile(logFile, Path.GetFileName(logFile)));
     }
 }

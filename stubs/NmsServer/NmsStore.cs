@@ -10,6 +10,8 @@ public enum NmsErrorCode
 {
     InvalidCredentials = 1,
     LicenseNotFound = 5,
+    InvalidParameter = 6,
+    FileNotFound = 7,
 }
 
 public class Grant
@@ -40,6 +42,8 @@ public class NmsStore
 
     public readonly List<NmsUser> Users = new List<NmsUser>();
     public readonly Dictionary<string, NmsUser> Sessions = new Dictionary<string, NmsUser>();
+    public readonly Dictionary<string, MemoryStream> Files = new Dictionary<string, MemoryStream>();
+    public readonly Dictionary<Guid, JsonElement> ClientLogs = new Dictionary<Guid, JsonElement>();
 
     public static readonly JsonSerializerOptions Json = new JsonSerializerOptions
     {

@@ -24,4 +24,5 @@ builder.WebHost.ConfigureKestrel(k => k.ConfigureHttpsDefaults(
     h => h.ServerCertificate = X509CertificateLoader.LoadPkcs12FromFile(certPath, "")));
 var app = builder.Build();
 AuthEndpoints.Map(app, store);
+TransferEndpoints.Map(app, store);
 app.Run();
