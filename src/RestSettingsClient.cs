@@ -11,7 +11,6 @@
 using Nuance.NAS.Objects;
 using Nuance.NAS.Objects.Dtso;
 using nasservices.restwebsvcclients;
-using DragonNuanceAccess.utility;
 using nasservices.dragonlog;
 using System;
 using System.Collections.Generic;

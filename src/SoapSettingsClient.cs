@@ -13,7 +13,6 @@ using System;
 using System.Configuration;
 using System.ServiceModel;
 using nasservices.dragonlog;
-using DragonNuanceAccess.utility;
 using nasservices.nmssoapclients;
 using nasservices.settings;
 
@@ -92,7 +91,7 @@ namespace nasservices
 
             // The name is passed to the service as given, with no empty or null check on this
             // side.
-            Setting settingResponse = settingsClient.GetMySetting(sSettingName);
+            Nuance.NAS.Objects.Dtso.Setting settingResponse = settingsClient.GetMySetting(sSettingName);
 
             if (settingResponse != null)
             {
@@ -149,7 +148,7 @@ namespace nasservices
             }
 
             // Same flow as GetMySetting, but the service merges the setting before returning it.
-            Setting settingResponse = settingsClient.GetMergedApplicationSettings(sSettingName);
+            Nuance.NAS.Objects.Dtso.Setting settingResponse = settingsClient.GetMergedApplicationSettings(sSettingName);
 
             if (settingResponse != null)
             {
@@ -182,7 +181,7 @@ namespace nasservices
             }
 
             // nUserUID selects whose setting is read; it is forwarded without validation.
-            Setting settingResponse = settingsClient.GetUserSetting(sSettingName, nUserUID);
+            Nuance.NAS.Objects.Dtso.Setting settingResponse = settingsClient.GetUserSetting(sSettingName, nUserUID);
 
             if (settingResponse != null)
             {
@@ -240,7 +239,7 @@ namespace nasservices
             }
 
             // Only the setting name is sent; which site applies is left to the service.
-            Setting settingResponse = settingsClient.GetMySiteSetting(sSiteSettingName);
+            Nuance.NAS.Objects.Dtso.Setting settingResponse = settingsClient.GetMySiteSetting(sSiteSettingName);
             if (settingResponse != null)
             {
                 SettingResult retVal = new SettingResult(sSiteSettingName, settingResponse.Value);
@@ -273,7 +272,7 @@ namespace nasservices
             }
 
             // As with the site lookup, the account is not named here, only the setting.
-            Setting settingResponse = settingsClient.GetMyAccountSetting(sAccountSettingName);
+            Nuance.NAS.Objects.Dtso.Setting settingResponse = settingsClient.GetMyAccountSetting(sAccountSettingName);
             if (settingResponse != null)
             {
                 SettingResult retVal = new SettingResult(sAccountSettingName, settingResponse.Value);

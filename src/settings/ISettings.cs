@@ -7,6 +7,7 @@ using Nuance.NAS.Objects.Faults;
 
 namespace nasservices.settings
 {
+    using Setting = Nuance.NAS.Objects.Dtso.Setting;
 	/// <summary>
 	/// Dragon Settings Service provides with ability to store/retrieve settings used by Dragon Applications
 	/// </summary>

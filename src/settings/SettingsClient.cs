@@ -24,11 +24,11 @@ namespace nasservices.settings {
                 base(binding, remoteAddress) {
         }
         
-        public nasservices.Setting GetMergedApplicationSettings(string settingName) {
+        public Nuance.NAS.Objects.Dtso.Setting GetMergedApplicationSettings(string settingName) {
             return base.Channel.GetMergedApplicationSettings(settingName);
         }
         
-        public nasservices.Setting GetMySetting(string settingName) {
+        public Nuance.NAS.Objects.Dtso.Setting GetMySetting(string settingName) {
             return base.Channel.GetMySetting(settingName);
         }
         
@@ -40,7 +40,7 @@ namespace nasservices.settings {
             return base.Channel.GetMySettingHash(settingName);
         }
         
-        public nasservices.Setting GetUserSetting(string settingName, int userId) {
+        public Nuance.NAS.Objects.Dtso.Setting GetUserSetting(string settingName, int userId) {
             return base.Channel.GetUserSetting(settingName, userId);
         }
         
@@ -52,7 +52,7 @@ namespace nasservices.settings {
             return base.Channel.GetUserSettingHash(settingName, userId);
         }
         
-        public nasservices.Setting GetGroupSetting(string settingName, int groupId) {
+        public Nuance.NAS.Objects.Dtso.Setting GetGroupSetting(string settingName, int groupId) {
             return base.Channel.GetGroupSetting(settingName, groupId);
         }
         
@@ -64,11 +64,11 @@ namespace nasservices.settings {
             return base.Channel.GetGroupSettingHash(settingName, groupId);
         }
         
-        public nasservices.Setting GetSiteSetting(string settingName, int siteId) {
+        public Nuance.NAS.Objects.Dtso.Setting GetSiteSetting(string settingName, int siteId) {
             return base.Channel.GetSiteSetting(settingName, siteId);
         }
         
-        public nasservices.Setting GetMySiteSetting(string settingName) {
+        public Nuance.NAS.Objects.Dtso.Setting GetMySiteSetting(string settingName) {
             return base.Channel.GetMySiteSetting(settingName);
         }
         
@@ -80,7 +80,7 @@ namespace nasservices.settings {
             return base.Channel.GetSiteSettingHash(settingName, siteId);
         }
         
-        public nasservices.Setting GetProductSetting(string settingName, int productId) {
+        public Nuance.NAS.Objects.Dtso.Setting GetProductSetting(string settingName, int productId) {
             return base.Channel.GetProductSetting(settingName, productId);
         }
         
@@ -92,11 +92,11 @@ namespace nasservices.settings {
             return base.Channel.GetProductSettingHash(settingName, productId);
         }
         
-        public nasservices.Setting GetAccountSetting(string settingName, int accountId) {
+        public Nuance.NAS.Objects.Dtso.Setting GetAccountSetting(string settingName, int accountId) {
             return base.Channel.GetAccountSetting(settingName, accountId);
         }
         
-        public nasservices.Setting GetMyAccountSetting(string settingName) {
+        public Nuance.NAS.Objects.Dtso.Setting GetMyAccountSetting(string settingName) {
             return base.Channel.GetMyAccountSetting(settingName);
         }
         
@@ -108,7 +108,7 @@ namespace nasservices.settings {
             return base.Channel.GetAccountSettingHash(settingName, accountId);
         }
         
-        public nasservices.Setting GetSystemSetting(string settingName) {
+        public Nuance.NAS.Objects.Dtso.Setting GetSystemSetting(string settingName) {
             return base.Channel.GetSystemSetting(settingName);
         }
         

@@ -25,7 +25,7 @@ namespace Nuance.NAS.Objects.Faults
 namespace Nuance.NAS.Objects.Dtso
 {
     /// <summary>
-    /// One named setting as the settings service stores it: its value is base64 text.
+    /// One named setting as the settings service stores it: its value is the setting's bytes.
     /// </summary>
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/Nuance.NAS.Objects.Dtso")]
     public class Setting
@@ -34,6 +34,6 @@ namespace Nuance.NAS.Objects.Dtso
         [DataMember] public System.DateTime LastUpdate;
         [DataMember] public string Name;
         [DataMember] public int UID;
-        [DataMember] public string Value;
+        [DataMember] public byte[] Value;
     }
 }

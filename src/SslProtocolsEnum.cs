@@ -1,0 +1,10 @@
+/*
+ * The protocols enabled in the roaming user directory's SSL settings; None is the default.
+ */
+namespace nasservices
+{
+    public enum SslProtocolsEnum
+    {
+        None
+    }
+}
