@@ -4,6 +4,7 @@
  *
  *   NasHost.exe info
  *   NasHost.exe signin <server address> <user> <password> <licence type GUID>
+ *   NasHost.exe settings <server address> <user> <password> <licence type GUID> <topic>
  *   NasHost.exe transfer <server address> <user> <password> <licence type GUID> <file> <download path> <log file>
  */
 using System;
@@ -29,6 +30,15 @@ static class Program
                     return 1;
                 auth.CloseSession();
                 return 0;
+            case "settings":
+                if (args.Length < 6)
+                    break;
+                auth = SignIn(args[1], args[2], args[3], args[4]);
+                if (auth == null)
+                    return 1;
+                Settings((AuthenticationWrapper)auth, args[5]);
+                auth.CloseSession();
+                return 0;
             case "transfer":
                 if (args.Length < 8)
                     break;
@@ -40,6 +50,7 @@ static class Program
                 return 0;
         }
         Console.Error.WriteLine("usage: NasHost.exe info | signin <address> <user> <password> <licence type>"
+            + " | settings <address> <user> <password> <licence type> <topic>"
             + " | transfer <address> <user> <password> <licence type> <file> <download path> <log file>");
         return 2;
     }
@@ -93,5 +104,20 @@ static class Program
             }
         Console.WriteLine("Downloaded to {0}", downloadPath);
         Console.WriteLine("Log file uploaded: {0}", transfer.UploadLogFile(logFile, Path.GetFileName(logFile)));
+    }
+
+    /// <summary>
+    /// Reads the user's topic, changes it, saves the settings and reads it back from the server.
+    /// </summary>
+    static void Settings(AuthenticationWrapper auth, string topic)
+    {
+        ISettingsSvc settings = new SettingsWrapper(auth, SvcCommunicationType.eSvcCommREST);
+        settings.Initialize(DgnEditionTypes.MedicalEnterprise, DgnLanguageOptions.English, DgnDialectOptions.USEnglish);
+        Console.WriteLine("Topic: {0}", settings.get_Option(DgnNASOptions.UserTopic));
+        settings.put_Option(DgnNASOptions.UserTopic, topic);
+        settings.SaveSettings();
+        settings = new SettingsWrapper(auth, SvcCommunicationType.eSvcCommREST);
+        settings.Initialize(DgnEditionTypes.MedicalEnterprise, DgnLanguageOptions.English, DgnDialectOptions.USEnglish);
+        Console.WriteLine("Topic read back from the server: {0}", settings.get_Option(DgnNASOptions.UserTopic));
     }
 }

@@ -12,6 +12,7 @@ public enum NmsErrorCode
     LicenseNotFound = 5,
     InvalidParameter = 6,
     FileNotFound = 7,
+    SettingNotFound = 8,
 }
 
 public class Grant
@@ -32,6 +33,7 @@ public class NmsUser
     public string ClientVersion;
     public int? LastProfileSaveResult;
     public string PasswordResetKey;
+    public Dictionary<string, byte[]> Settings = new Dictionary<string, byte[]>();
 }
 
 public class NmsStore

@@ -25,4 +25,5 @@ builder.WebHost.ConfigureKestrel(k => k.ConfigureHttpsDefaults(
 var app = builder.Build();
 AuthEndpoints.Map(app, store);
 TransferEndpoints.Map(app, store);
+SettingsEndpoints.Map(app, store);
 app.Run();
