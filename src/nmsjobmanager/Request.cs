@@ -4,7 +4,6 @@
  * work throws.
  */
 using System;
-using Nuance.NAS.Connector.DictationTranscription.Data;
 using System.Threading;
 
 namespace nasservices.nmsjobmanager

@@ -117,5 +117,13 @@ namespace nasservices.nmssvcmgr
         /// </summary>
         public string GetPartnerGuidStringForLicenseGrants() { return string.Empty; }
         public string GetDefaultLicenseTypeName() { return DefaultLicenseTypeName; }
+
+        /// <summary>
+        /// A stopwatch's elapsed time for the log, as hours:minutes:seconds.milliseconds.
+        /// </summary>
+        public static string GetElapsedTimeString(System.Diagnostics.Stopwatch stopwatch)
+        {
+            return stopwatch.Elapsed.ToString(@"hh\:mm\:ss\.fff");
+        }
     }
 }
