@@ -27,6 +27,8 @@ namespace nasservices.nmssvcmgr
         void Initialize(string serverAddress, SvcCommunicationType svcCommType);
         IAuthenticationSvc authenticationSvc { get; }
         bool HasAuthenticationSvc();
+        SettingsWrapper SettingsSvc { get; set; }
+        bool HasSettingsSvc();
         SvcCommunicationType SvcCommType { get; }
         string ServerAddress { get; }
         string ServerRedirectAddress { get; set; }
@@ -82,6 +84,7 @@ namespace nasservices.nmssvcmgr
             RestComm.ServerAddress = serverAddress;
             m_serverVersion = string.Empty;
             m_authenticationSvc = new AuthenticationWrapper(svcCommType);
+            SettingsSvc = null;
         }
 
         public IAuthenticationSvc authenticationSvc { get { return m_authenticationSvc; } }
@@ -89,6 +92,17 @@ namespace nasservices.nmssvcmgr
         public bool HasAuthenticationSvc()
         {
             return m_authenticationSvc != null;
+        }
+
+        /// <summary>
+        /// The signed-in user's settings, which the host hands in once it has loaded them; the
+        /// advisor, word and auto-text jobs read their settings client from it.
+        /// </summary>
+        public SettingsWrapper SettingsSvc { get; set; }
+
+        public bool HasSettingsSvc()
+        {
+            return SettingsSvc != null;
         }
 
         public SvcCommunicationType SvcCommType { get; private set; }
