@@ -5,6 +5,7 @@
  *   NasHost.exe info
  *   NasHost.exe signin <server address> <user> <password> <licence type GUID>
  *   NasHost.exe settings <server address> <user> <password> <licence type GUID> <topic>
+ *   NasHost.exe advisor <server address> <user> <password> <licence type GUID>
  *   NasHost.exe transfer <server address> <user> <password> <licence type GUID> <file> <download path> <log file>
  */
 using System;
@@ -39,6 +40,15 @@ static class Program
                 Settings((AuthenticationWrapper)auth, args[5]);
                 auth.CloseSession();
                 return 0;
+            case "advisor":
+                if (args.Length < 5)
+                    break;
+                auth = SignIn(args[1], args[2], args[3], args[4]);
+                if (auth == null)
+                    return 1;
+                Advisor((AuthenticationWrapper)auth);
+                auth.CloseSession();
+                return 0;
             case "transfer":
                 if (args.Length < 8)
                     break;
@@ -51,6 +61,7 @@ static class Program
         }
         Console.Error.WriteLine("usage: NasHost.exe info | signin <address> <user> <password> <licence type>"
             + " | settings <address> <user> <password> <licence type> <topic>"
+            + " | advisor <address> <user> <password> <licence type>"
             + " | transfer <address> <user> <password> <licence type> <file> <download path> <log file>");
         return 2;
     }
@@ -113,11 +124,30 @@ static class Program
     {
         ISettingsSvc settings = new SettingsWrapper(auth, SvcCommunicationType.eSvcCommREST);
         settings.Initialize(DgnEditionTypes.MedicalEnterprise, DgnLanguageOptions.English, DgnDialectOptions.USEnglish);
+        new NmsSvcMgrFactory().GetSvcMgr().SettingsSvc = (SettingsWrapper)settings;
         Console.WriteLine("Topic: {0}", settings.get_Option(DgnNASOptions.UserTopic));
         settings.put_Option(DgnNASOptions.UserTopic, topic);
         settings.SaveSettings();
         settings = new SettingsWrapper(auth, SvcCommunicationType.eSvcCommREST);
         settings.Initialize(DgnEditionTypes.MedicalEnterprise, DgnLanguageOptions.English, DgnDialectOptions.USEnglish);
         Console.WriteLine("Topic read back from the server: {0}", settings.get_Option(DgnNASOptions.UserTopic));
+    }
+
+    /// <summary>
+    /// Loads the user's settings for the advisor, listens to its events and enables it; the
+    /// advisor writes its messages to the console in mock mode.
+    /// </summary>
+    static void Advisor(AuthenticationWrapper auth)
+    {
+        var settings = new SettingsWrapper(auth, SvcCommunicationType.eSvcCommREST);
+        settings.Initialize(DgnEditionTypes.MedicalEnterprise, DgnLanguageOptions.English, DgnDialectOptions.USEnglish);
+        settings.DownloadMedicalAdvisorSettings(true);
+        new NmsSvcMgrFactory().GetSvcMgr().SettingsSvc = settings;
+        var advisor = new MedicalAdvisor();
+        advisor.CapdErrorEvent += error => Console.WriteLine("Advisor error: " + error);
+        advisor.NumberOfAdviceChangedEvent += count => Console.WriteLine("Advice: " + count);
+        int result = advisor.Initialize(auth.UserName, auth.SessionInfo.AccountGuidString, true, true,
+            "https://localhost/advisor", "token", CapdLogLevel.Error);
+        Console.WriteLine("Advisor Initialize returned {0}", result);
     }
 }

@@ -2,6 +2,7 @@
  * Stand-in for the advisor SDK's workflow manager singleton. The real one runs the advisor engine
  * against its service and draws the advisor window; this one only keeps the state the calls set
  * (enabled or not, the foreground window, the last text sent) and has no advice to give.
+ * Enabling first asks the licence check, as the SDK does, and fails when it is refused.
  */
 using System;
 
@@ -35,6 +36,8 @@ namespace SoD.BLL.CAPD
         public void enableCapd(string userName, string organizationGuid, bool advisorEnabled, bool mockEditControl,
             string advisorURL, string advisorAuthToken, long autoProcessingInterval)
         {
+            if (!Nuance.Licensing.LicenseCheck.IsLicensed("MedicalAdvisor"))
+                throw new UnauthorizedAccessException("The medical advisor licence was refused");
             Enabled = advisorEnabled;
         }
 
