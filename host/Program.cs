@@ -6,6 +6,7 @@
  *   NasHost.exe signin <server address> <user> <password> <licence type GUID>
  *   NasHost.exe settings <server address> <user> <password> <licence type GUID> <topic>
  *   NasHost.exe advisor <server address> <user> <password> <licence type GUID>
+ *   NasHost.exe stats <server address> <user> <password> <licence type GUID> <cache folder>
  *   NasHost.exe transfer <server address> <user> <password> <licence type GUID> <file> <download path> <log file>
  */
 using System;
@@ -49,6 +50,15 @@ static class Program
                 Advisor((AuthenticationWrapper)auth);
                 auth.CloseSession();
                 return 0;
+            case "stats":
+                if (args.Length < 6)
+                    break;
+                auth = SignIn(args[1], args[2], args[3], args[4]);
+                if (auth == null)
+                    return 1;
+                Statistics((AuthenticationWrapper)auth, args[5]);
+                auth.CloseSession();
+                return 0;
             case "transfer":
                 if (args.Length < 8)
                     break;
@@ -62,6 +72,7 @@ static class Program
         Console.Error.WriteLine("usage: NasHost.exe info | signin <address> <user> <password> <licence type>"
             + " | settings <address> <user> <password> <licence type> <topic>"
             + " | advisor <address> <user> <password> <licence type>"
+            + " | stats <address> <user> <password> <licence type> <cache folder>"
             + " | transfer <address> <user> <password> <licence type> <file> <download path> <log file>");
         return 2;
     }
@@ -149,5 +160,39 @@ static class Program
         int result = advisor.Initialize(auth.UserName, auth.SessionInfo.AccountGuidString, true, true,
             "https://localhost/advisor", "token", CapdLogLevel.Error);
         Console.WriteLine("Advisor Initialize returned {0}", result);
+    }
+
+    /// <summary>
+    /// Fills an interval with two counters, submits it through the job manager and shows what the
+    /// server holds once the job has gone out.
+    /// </summary>
+    static void Statistics(AuthenticationWrapper auth, string cacheFolder)
+    {
+        Directory.CreateDirectory(cacheFolder);
+        var stats = new UsageStatsWrapper(auth, SvcCommunicationType.eSvcCommREST);
+        Console.WriteLine("Job manager started: {0}", stats.Initialize(cacheFolder));
+        IStatisticsInterval interval = new StatisticsInterval();
+        long now = DateTime.Now.ToFileTime();
+        interval.Initialize(now - 600000000, now, 60, 120, 600);
+        interval.SetBaseVocabularyName("General");
+        interval.AddCommandCategoryCounter("Dictation", 2, false);
+        interval.AddCommandCategoryCounter("Correction", 1, false);
+        stats.Submit(interval);
+        string url = String.Format("https://{0}/NMS/Application/DragonMedical/UsageSvc/v1/Usage", nasservices.restwebsvcclients.RestComm.ServerAddress);
+        for (int i = 0; i < 50; i++)
+        {
+            System.Threading.Thread.Sleep(200);
+            using (var rs = nasservices.restwebsvcclients.RestComm.SendRequest(url))
+            {
+                string held = new StreamReader(rs.streamResponse).ReadToEnd();
+                if (held != "[]")
+                {
+                    Console.WriteLine("The server holds: " + held);
+                    break;
+                }
+            }
+        }
+        stats.Uninitialize();
+        nasservices.nmsjobmanager.NmsJobManager.Instance.Uninitialize();
     }
 }

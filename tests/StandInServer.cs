@@ -14,12 +14,22 @@ public sealed class StandInServer : IDisposable
     private readonly Process _process;
     public string Address { get; }
 
-    public StandInServer(params string[] users)
+    public int Port { get; }
+
+    public StandInServer(params string[] users) : this(0, users)
     {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-        listener.Stop();
+    }
+
+    public StandInServer(int port, params string[] users)
+    {
+        if (port == 0)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+        }
+        Port = port;
         Address = "localhost:" + port;
 
         string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));

@@ -34,6 +34,7 @@ public class NmsUser
     public int? LastProfileSaveResult;
     public string PasswordResetKey;
     public Dictionary<string, byte[]> Settings = new Dictionary<string, byte[]>();
+    public List<JsonElement> Usage = new List<JsonElement>();
 }
 
 public class NmsStore

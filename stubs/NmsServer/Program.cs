@@ -26,4 +26,5 @@ var app = builder.Build();
 AuthEndpoints.Map(app, store);
 TransferEndpoints.Map(app, store);
 SettingsEndpoints.Map(app, store);
+UsageEndpoints.Map(app, store);
 app.Run();
