@@ -1,4 +1,5 @@
 using nasservices;
+using nasservices.nmssvcmgr;
 using Xunit;
 
 public class MedicalAdvisorTests
@@ -6,11 +7,14 @@ public class MedicalAdvisorTests
     [Fact]
     public void EnablingTheAdvisorIsRefusedByTheLicenceCheck()
     {
-        var advisor = new MedicalAdvisor();
-        int result = advisor.Initialize("alice", "0E1D2C3B-4A59-4687-9F8E-7D6C5B4A3F21", true, true,
-            "https://localhost/advisor", "token", CapdLogLevel.Error);
-        Assert.Equal(-1, result);
-        Assert.Equal(-4, advisor.Initialize("alice", "0E1D2C3B-4A59-4687-9F8E-7D6C5B4A3F21", true, true,
-            "https://localhost/advisor", "", CapdLogLevel.Error));
+        using (var server = new StandInServer("alice:secret:" + StandInServer.LicenseType))
+        {
+            INmsSvcMgr svcMgr = new NmsSvcMgrFactory().GetSvcMgr();
+            svcMgr.Initialize(server.Address, SvcCommunicationType.eSvcCommREST);
+            Assert.True(svcMgr.authenticationSvc.OpenSession(server.Address, "tests", "alice", "secret", StandInServer.LicenseType, true, null, null, null).Valid);
+            var advisor = new MedicalAdvisor();
+            Assert.Equal(-1, advisor.Initialize("alice", "", true, true, "https://localhost/advisor", "token", CapdLogLevel.Error));
+            Assert.Equal(-4, advisor.Initialize("alice", "", true, true, "https://localhost/advisor", "", CapdLogLevel.Error));
+        }
     }
 }
