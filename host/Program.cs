@@ -8,6 +8,7 @@
  *   NasHost.exe advisor <server address> <user> <password> <licence type GUID>
  *   NasHost.exe stats <server address> <user> <password> <licence type GUID> <cache folder>
  *   NasHost.exe transfer <server address> <user> <password> <licence type GUID> <file> <download path> <log file>
+ *   NasHost.exe words <server address> <user> <password> <licence type GUID> <cache folder>
  */
 using System;
 using System.IO;
@@ -68,12 +69,22 @@ static class Program
                 Transfer((AuthenticationWrapper)auth, args[5], args[6], args[7]);
                 auth.CloseSession();
                 return 0;
+            case "words":
+                if (args.Length < 6)
+                    break;
+                auth = SignIn(args[1], args[2], args[3], args[4]);
+                if (auth == null)
+                    return 1;
+                Words((AuthenticationWrapper)auth, args[5]);
+                auth.CloseSession();
+                return 0;
         }
         Console.Error.WriteLine("usage: NasHost.exe info | signin <address> <user> <password> <licence type>"
             + " | settings <address> <user> <password> <licence type> <topic>"
             + " | advisor <address> <user> <password> <licence type>"
             + " | stats <address> <user> <password> <licence type> <cache folder>"
-            + " | transfer <address> <user> <password> <licence type> <file> <download path> <log file>");
+            + " | transfer <address> <user> <password> <licence type> <file> <download path> <log file>"
+            + " | words <address> <user> <password> <licence type> <cache folder>");
         return 2;
     }
 
@@ -194,5 +205,60 @@ static class Program
         }
         stats.Uninitialize();
         nasservices.nmsjobmanager.NmsJobManager.Instance.Uninitialize();
+    }
+
+    /// <summary>
+    /// Adds two words through the job manager, lists them, removes one, lists again, then shares
+    /// them: the server applies the batch words to the profile, and a second workstation
+    /// downloads the words and the timestamps.
+    /// </summary>
+    static void Words(AuthenticationWrapper auth, string cacheFolder)
+    {
+        const string voc = "alice - General";
+        Directory.CreateDirectory(cacheFolder);
+        var settings = new SettingsWrapper(auth, SvcCommunicationType.eSvcCommREST);
+        new NmsSvcMgrFactory().GetSvcMgr().SettingsSvc = settings;
+        var words = new SpeechWordWrapper(cacheFolder);
+        Console.WriteLine("Job manager started: {0}", nasservices.nmsjobmanager.NmsJobManager.Instance.Initialize());
+        // No profile optimizer: this workstation downloads the batch words itself.
+        words.ProfileOptimizerServerAvailable = false;
+        IWordItemList added = new WordItemList();
+        added.Add(new WordItem("Nuance", "new ants", WordState.eWS_Normal, "en-US"));
+        added.Add(new WordItem("CABG", "cabbage", WordState.eWS_Normal, "en-US"));
+        words.AddWordSet(added);
+        ListWords(words, voc, 2, false);
+        words.DeleteWord(added.Get(0));
+        words.ClearWordsList();
+        ListWords(words, voc, 1, false);
+        words.ProfileOptimizerServerAvailable = true;
+        words.RetrieveNewUserWords(voc, "en-US", true);
+        words.SaveTimestamp(voc);
+        Console.WriteLine("Shared: the server applied the batch words to the profile");
+        words.Uninitialize();
+        nasservices.nmsjobmanager.NmsJobManager.Instance.Uninitialize();
+        var other = new SpeechWordWrapper(cacheFolder);
+        Console.WriteLine("Second workstation: timestamps downloaded {0}, {1} has a timestamp: {2}",
+            other.DownloadTimestamps(), voc, other.TimestampExists(voc));
+        ListWords(other, "alice - Other workstation", 2, true);
+        other.Uninitialize();
+    }
+
+    /// <summary>
+    /// Downloads the new or changed words until the count has come, and prints them; the server
+    /// keeps times to the second, so words changed in the second of the last download come again.
+    /// </summary>
+    static void ListWords(ISpeechWordSvc words, string voc, int count, bool profileWordsOnly)
+    {
+        for (int i = 0; i < 50 && words.RetrieveWordItem(count - 1) == null; i++)
+        {
+            System.Threading.Thread.Sleep(200);
+            words.RetrieveNewUserWords(voc, "en-US", !profileWordsOnly);
+        }
+        int listed = 0;
+        while (words.RetrieveWordItem(listed) != null)
+            listed++;
+        Console.WriteLine("{0}: {1} new or changed word(s)", voc, listed);
+        for (int i = 0; i < listed; i++)
+            Console.WriteLine("  {0} ({1})", words.RetrieveWordItem(i).FullForm, words.RetrieveWordItem(i).State);
     }
 }

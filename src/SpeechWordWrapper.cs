@@ -19,12 +19,15 @@ using Normenex.NAS.Objects.Faults;
 
 using nasservices.dragonlog;
 using nasservices.speechword;
-using nasservices.settingsplus;
 using nasservices.nmsjobmanager;
 using nasservices.nmssvcmgr;
 
 namespace nasservices
 {
+    // The SOAP word client throws the faults of its own proxy namespace.
+    using ParameterFault = nasservices.speechword.ParameterFault;
+    using ServiceFault = nasservices.speechword.ServiceFault;
+
     /// <summary>
     /// Exposed to COM under a fixed GUID so COM clients can create it and call it through
     /// ISpeechWordSvc.

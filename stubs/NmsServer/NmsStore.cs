@@ -35,6 +35,7 @@ public class NmsUser
     public string PasswordResetKey;
     public Dictionary<string, byte[]> Settings = new Dictionary<string, byte[]>();
     public List<JsonElement> Usage = new List<JsonElement>();
+    public List<NmsWord> Words = new List<NmsWord>();
 }
 
 public class NmsStore

@@ -27,4 +27,5 @@ AuthEndpoints.Map(app, store);
 TransferEndpoints.Map(app, store);
 SettingsEndpoints.Map(app, store);
 UsageEndpoints.Map(app, store);
+WordsEndpoints.Map(app, store);
 app.Run();
