@@ -6,7 +6,6 @@
  * unloaded instance on first read and keeps it.
  */
 using System;
-using SoD.BLL.CAPD.Prompts;
 using System.Runtime.InteropServices;
 using nasservices.commandsupport;
 

@@ -13,7 +13,6 @@ using System.Runtime.InteropServices;
 using Nuance.NAS.Objects;
 using Nuance.NAS.Objects.Faults;
 
-using SoD.BLL.CAPD.Prompts;
 
 
 

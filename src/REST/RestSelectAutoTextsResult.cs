@@ -12,7 +12,6 @@ using System;
 using System.Linq;
 using System.Security.Cryptography;
 using System.ServiceModel;
-using nasservices.Binding;
 using Nuance.NAS.Objects.Faults;
 
 namespace nasservices.REST

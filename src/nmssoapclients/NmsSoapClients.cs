@@ -28,6 +28,11 @@ namespace nasservices.nmssoapclients
             }
         }
 
+        // The auto-text clients hand in the service manager's authentication service as it is.
+        public NmsSoapClients(IAuthenticationSvc authSvc) : this((AuthenticationWrapper)authSvc)
+        {
+        }
+
         /// <summary>
         /// The caller owns the returned client and must close or abort it; a null result means no
         /// wrapper was given.
