@@ -9,6 +9,8 @@
  *   NasHost.exe stats <server address> <user> <password> <licence type GUID> <cache folder>
  *   NasHost.exe transfer <server address> <user> <password> <licence type GUID> <file> <download path> <log file>
  *   NasHost.exe words <server address> <user> <password> <licence type GUID> <cache folder>
+ *   NasHost.exe autotexts <server address> <user> <password> <licence type GUID>
+ *   NasHost.exe commandsets <server address> <user> <password> <licence type GUID>
  */
 using System;
 using System.IO;
@@ -78,13 +80,28 @@ static class Program
                 Words((AuthenticationWrapper)auth, args[5]);
                 auth.CloseSession();
                 return 0;
+            case "autotexts":
+            case "commandsets":
+                if (args.Length < 5)
+                    break;
+                auth = SignIn(args[1], args[2], args[3], args[4]);
+                if (auth == null)
+                    return 1;
+                if (command == "autotexts")
+                    AutoTexts();
+                else
+                    CommandSets((AuthenticationWrapper)auth);
+                auth.CloseSession();
+                return 0;
         }
         Console.Error.WriteLine("usage: NasHost.exe info | signin <address> <user> <password> <licence type>"
             + " | settings <address> <user> <password> <licence type> <topic>"
             + " | advisor <address> <user> <password> <licence type>"
             + " | stats <address> <user> <password> <licence type> <cache folder>"
             + " | transfer <address> <user> <password> <licence type> <file> <download path> <log file>"
-            + " | words <address> <user> <password> <licence type> <cache folder>");
+            + " | words <address> <user> <password> <licence type> <cache folder>"
+            + " | autotexts <address> <user> <password> <licence type>"
+            + " | commandsets <address> <user> <password> <licence type>");
         return 2;
     }
 
@@ -260,5 +277,64 @@ static class Program
         Console.WriteLine("{0}: {1} new or changed word(s)", voc, listed);
         for (int i = 0; i < listed; i++)
             Console.WriteLine("  {0} ({1})", words.RetrieveWordItem(i).FullForm, words.RetrieveWordItem(i).State);
+    }
+
+    /// <summary>
+    /// Saves a plain-text and a rich-text auto-text, lists the user's auto-texts, fetches the
+    /// bodies of the first, removes it and lists again.
+    /// </summary>
+    static void AutoTexts()
+    {
+        ISpeechAutoTextSvc autoTexts = new SpeechAutoTextWrapper();
+        autoTexts.MultipleProfilesSupported = false;
+        autoTexts.SaveAutoText(NewAutoText("normal chest", "The lungs are clear.", ""));
+        autoTexts.SaveAutoText(NewAutoText("normal heart", "", @"{\rtf1 The heart is \b normal\b0 in size.\par}"));
+        ListAutoTexts(autoTexts);
+        nasservices.commandsupport.IMyCommandItem first = autoTexts.RetrieveNewAutoTextItem(0);
+        autoTexts.RetrieveTextAndRichText(first);
+        Console.WriteLine("'{0}' text: {1}", first.Command, first.Contents.Text);
+        autoTexts.RemoveAutoText((int)first.Contents.Reserved2);
+        Console.WriteLine("Removed '{0}'", first.Command);
+        ListAutoTexts(autoTexts);
+    }
+
+    static MyAutoTextItem NewAutoText(string spokenForm, string text, string richText)
+    {
+        var item = new MyAutoTextItem("User", DateTime.MinValue, true, richText.Length == 0, "en-US", spokenForm, spokenForm, false, 0, false);
+        item.Contents.Text = text;
+        item.Contents.RichText = richText;
+        return item;
+    }
+
+    static void ListAutoTexts(ISpeechAutoTextSvc autoTexts)
+    {
+        IRetrieveAutoTextResult result = autoTexts.RetrieveNewAutoText("en-US", null);
+        Console.WriteLine("{0} auto-text(s):", result.NumAutoTexts);
+        for (int i = 0; i < result.NumAutoTexts; i++)
+        {
+            nasservices.commandsupport.IMyCommandItem item = autoTexts.RetrieveNewAutoTextItem(i);
+            Console.WriteLine("  {0} '{1}' plain text={2} removed={3}", item.Contents.Reserved2, item.Command, item.IsPlainText, item.Deleted);
+        }
+    }
+
+    /// <summary>
+    /// Lists the command sets the user may use and downloads the first set's body through the
+    /// transfer service by the GUID the server gives for it.
+    /// </summary>
+    static void CommandSets(AuthenticationWrapper auth)
+    {
+        ICommandSetClient client = new RestCommandSetClient(auth);
+        var sets = client.GetCommandSetListForUser("en-US", 0, 100);
+        Console.WriteLine("{0} command set(s):", sets.Count);
+        foreach (SpeechCommandSet set in sets)
+            Console.WriteLine("  {0} '{1}' {2} owned by {3} {4}", set.UID, set.Name, set.Locale, set.OwnerType, set.OwnerName);
+        if (sets.Count == 0)
+            return;
+        Guid body = client.GetCommandSetBodyGUID(sets[0].UID);
+        ITransferSvc transfer = new TransferWrapper(auth, SvcCommunicationType.eSvcCommREST);
+        long size = transfer.GetFileSize(body.ToString());
+        byte[] data = transfer.DownloadFileChunk(body.ToString(), 0, (int)size);
+        Console.WriteLine("Body {0} ({1} bytes):", body, size);
+        Console.WriteLine(System.Text.Encoding.UTF8.GetString(data));
     }
 }

@@ -9,10 +9,12 @@ using System.Text.Json.Serialization;
 public enum NmsErrorCode
 {
     InvalidCredentials = 1,
+    InvalidSpokenForm = 2,
     LicenseNotFound = 5,
     InvalidParameter = 6,
     FileNotFound = 7,
     SettingNotFound = 8,
+    NameAlreadyExists = 23,
 }
 
 public class Grant
@@ -36,6 +38,8 @@ public class NmsUser
     public Dictionary<string, byte[]> Settings = new Dictionary<string, byte[]>();
     public List<JsonElement> Usage = new List<JsonElement>();
     public List<NmsWord> Words = new List<NmsWord>();
+    public List<NmsSpeechObject> AutoTexts = new List<NmsSpeechObject>();
+    public List<NmsSpeechObject> Commands = new List<NmsSpeechObject>();
 }
 
 public class NmsStore
@@ -47,6 +51,7 @@ public class NmsStore
     public readonly List<NmsUser> Users = new List<NmsUser>();
     public readonly Dictionary<string, NmsUser> Sessions = new Dictionary<string, NmsUser>();
     public readonly Dictionary<string, MemoryStream> Files = new Dictionary<string, MemoryStream>();
+    public readonly List<NmsCommandSet> CommandSets = new List<NmsCommandSet>();
     public readonly Dictionary<Guid, JsonElement> ClientLogs = new Dictionary<Guid, JsonElement>();
 
     public static readonly JsonSerializerOptions Json = new JsonSerializerOptions

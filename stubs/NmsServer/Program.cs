@@ -28,4 +28,6 @@ TransferEndpoints.Map(app, store);
 SettingsEndpoints.Map(app, store);
 UsageEndpoints.Map(app, store);
 WordsEndpoints.Map(app, store);
+AutoTextEndpoints.Map(app, store);
+AutoTextEndpoints.LoadCommandSets(store, Path.Combine(AppContext.BaseDirectory, "commandsets"));
 app.Run();
