@@ -11,16 +11,27 @@
  *   NasHost.exe words <server address> <user> <password> <licence type GUID> <cache folder>
  *   NasHost.exe autotexts <server address> <user> <password> <licence type GUID>
  *   NasHost.exe commandsets <server address> <user> <password> <licence type GUID>
+ *
+ * "--soap" before the command talks SOAP instead of REST; the server address is then the host
+ * name alone, as the SOAP endpoints' ports come from the endpoint configuration.
  */
 using System;
 using System.IO;
+using System.Linq;
 using nasservices;
 using nasservices.nmssvcmgr;
 
 static class Program
 {
+    static SvcCommunicationType Transport = SvcCommunicationType.eSvcCommREST;
+
     static int Main(string[] args)
     {
+        if (args.Length > 0 && args[0] == "--soap")
+        {
+            Transport = SvcCommunicationType.eSvcCommSOAP;
+            args = args.Skip(1).ToArray();
+        }
         string command = args.Length > 0 ? args[0] : "info";
         switch (command)
         {
@@ -94,7 +105,7 @@ static class Program
                 auth.CloseSession();
                 return 0;
         }
-        Console.Error.WriteLine("usage: NasHost.exe info | signin <address> <user> <password> <licence type>"
+        Console.Error.WriteLine("usage: NasHost.exe [--soap] info | signin <address> <user> <password> <licence type>"
             + " | settings <address> <user> <password> <licence type> <topic>"
             + " | advisor <address> <user> <password> <licence type>"
             + " | stats <address> <user> <password> <licence type> <cache folder>"
@@ -111,7 +122,7 @@ static class Program
     static IAuthenticationSvc SignIn(string address, string user, string password, string licenseType)
     {
         INmsSvcMgr svcMgr = new NmsSvcMgrFactory().GetSvcMgr();
-        svcMgr.Initialize(address, SvcCommunicationType.eSvcCommREST);
+        svcMgr.Initialize(address, Transport);
         IAuthenticationSvc auth = svcMgr.authenticationSvc;
         ISessionInfo session = auth.OpenSession(address, "NasHost", user, password, licenseType, true, null, null, null);
         Console.WriteLine("Server version: " + auth.NASServerVersion);
@@ -134,7 +145,7 @@ static class Program
     /// </summary>
     static void Transfer(AuthenticationWrapper auth, string file, string downloadPath, string logFile)
     {
-        ITransferSvc transfer = new TransferWrapper(auth, SvcCommunicationType.eSvcCommREST);
+        ITransferSvc transfer = new TransferWrapper(auth, Transport);
         string xferGuid = Guid.NewGuid().ToString();
         byte[] data = File.ReadAllBytes(file);
         int chunks = 0;
@@ -161,13 +172,13 @@ static class Program
     /// </summary>
     static void Settings(AuthenticationWrapper auth, string topic)
     {
-        ISettingsSvc settings = new SettingsWrapper(auth, SvcCommunicationType.eSvcCommREST);
+        ISettingsSvc settings = new SettingsWrapper(auth, Transport);
         settings.Initialize(DgnEditionTypes.MedicalEnterprise, DgnLanguageOptions.English, DgnDialectOptions.USEnglish);
         new NmsSvcMgrFactory().GetSvcMgr().SettingsSvc = (SettingsWrapper)settings;
         Console.WriteLine("Topic: {0}", settings.get_Option(DgnNASOptions.UserTopic));
         settings.put_Option(DgnNASOptions.UserTopic, topic);
         settings.SaveSettings();
-        settings = new SettingsWrapper(auth, SvcCommunicationType.eSvcCommREST);
+        settings = new SettingsWrapper(auth, Transport);
         settings.Initialize(DgnEditionTypes.MedicalEnterprise, DgnLanguageOptions.English, DgnDialectOptions.USEnglish);
         Console.WriteLine("Topic read back from the server: {0}", settings.get_Option(DgnNASOptions.UserTopic));
     }
@@ -178,7 +189,7 @@ static class Program
     /// </summary>
     static void Advisor(AuthenticationWrapper auth)
     {
-        var settings = new SettingsWrapper(auth, SvcCommunicationType.eSvcCommREST);
+        var settings = new SettingsWrapper(auth, Transport);
         settings.Initialize(DgnEditionTypes.MedicalEnterprise, DgnLanguageOptions.English, DgnDialectOptions.USEnglish);
         settings.DownloadMedicalAdvisorSettings(true);
         new NmsSvcMgrFactory().GetSvcMgr().SettingsSvc = settings;
@@ -197,7 +208,7 @@ static class Program
     static void Statistics(AuthenticationWrapper auth, string cacheFolder)
     {
         Directory.CreateDirectory(cacheFolder);
-        var stats = new UsageStatsWrapper(auth, SvcCommunicationType.eSvcCommREST);
+        var stats = new UsageStatsWrapper(auth, Transport);
         Console.WriteLine("Job manager started: {0}", stats.Initialize(cacheFolder));
         IStatisticsInterval interval = new StatisticsInterval();
         long now = DateTime.Now.ToFileTime();
@@ -233,7 +244,7 @@ static class Program
     {
         const string voc = "alice - General";
         Directory.CreateDirectory(cacheFolder);
-        var settings = new SettingsWrapper(auth, SvcCommunicationType.eSvcCommREST);
+        var settings = new SettingsWrapper(auth, Transport);
         new NmsSvcMgrFactory().GetSvcMgr().SettingsSvc = settings;
         var words = new SpeechWordWrapper(cacheFolder);
         Console.WriteLine("Job manager started: {0}", nasservices.nmsjobmanager.NmsJobManager.Instance.Initialize());
@@ -331,7 +342,7 @@ static class Program
         if (sets.Count == 0)
             return;
         Guid body = client.GetCommandSetBodyGUID(sets[0].UID);
-        ITransferSvc transfer = new TransferWrapper(auth, SvcCommunicationType.eSvcCommREST);
+        ITransferSvc transfer = new TransferWrapper(auth, Transport);
         long size = transfer.GetFileSize(body.ToString());
         byte[] data = transfer.DownloadFileChunk(body.ToString(), 0, (int)size);
         Console.WriteLine("Body {0} ({1} bytes):", body, size);

@@ -12,6 +12,7 @@ public sealed class StandInServer : IDisposable
 {
     public const string LicenseType = "11111111-2222-3333-4444-555555555555";
     private readonly Process _process;
+    private Process _soap;
     public string Address { get; }
 
     public int Port { get; }
@@ -54,8 +55,37 @@ public sealed class StandInServer : IDisposable
         throw new InvalidOperationException("The stand-in server did not start");
     }
 
+    /// <summary>
+    /// Starts the SOAP stand-in on this server's data, on the ports of the endpoint configuration.
+    /// </summary>
+    public StandInServer WithSoap()
+    {
+        string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
+        _soap = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(root, "stubs", "NmsSoapHost", "bin", "Release", "net48", "NmsSoapHost.exe")
+            + "\" --rest " + Address) { UseShellExecute = false });
+        for (int i = 0; i < 100; i++)
+        {
+            try
+            {
+                using (new TcpClient("127.0.0.1", 8443))
+                    return this;
+            }
+            catch (SocketException)
+            {
+                Thread.Sleep(100);
+            }
+        }
+        Dispose();
+        throw new InvalidOperationException("The SOAP stand-in did not start");
+    }
+
     public void Dispose()
     {
+        if (_soap != null && !_soap.HasExited)
+        {
+            _soap.Kill();
+            _soap.WaitForExit();
+        }
         if (!_process.HasExited)
             _process.Kill();
         _process.WaitForExit();

@@ -1,0 +1,94 @@
+/*
+ * SOAP stand-in: the settings service, for the caller's own settings and the merged application
+ * settings, read and saved through the REST stand-in. The settings of groups, sites, products,
+ * accounts and the system are not held by the stand-in, and asking for them is refused.
+ */
+using System;
+using System.Collections.Generic;
+using System.ServiceModel;
+using System.Security.Cryptography;
+using Nuance.NAS.Objects.Dtso;
+using Nuance.NAS.Objects.Faults;
+
+public class SettingsService : nasservices.settings.ISettings
+{
+    public Setting GetMergedApplicationSettings(string settingName)
+    {
+        string session = Rest.CallerSession();
+        return session == null ? null : ToSetting(Rest.Get("/NMS/Application/DragonMedical/DragonSvc/v1/MergedSettings/" + Uri.EscapeDataString(settingName), Rest.SessionHeader(session)));
+    }
+
+    public Setting GetMySetting(string settingName)
+    {
+        string session = Rest.CallerSession();
+        return session == null ? null : ToSetting(Rest.Get("/NMS/Platform/SettingSvc/v1/Settings/User/" + Uri.EscapeDataString(settingName), Rest.SessionHeader(session)));
+    }
+
+    public byte[] SetMySetting(string settingName, byte[] value)
+    {
+        string session = Rest.CallerSession();
+        if (session == null)
+            return null;
+        Rest.Post("/NMS/Platform/SettingSvc/v1/Settings/User/" + Uri.EscapeDataString(settingName), Rest.SessionHeader(session), Convert.ToBase64String(value));
+        using (SHA1 sha = SHA1.Create())
+            return sha.ComputeHash(value);
+    }
+
+    public Setting GetUserSetting(string settingName, int userId)
+    {
+        string session = Rest.CallerSession();
+        return session == null ? null : ToSetting(Rest.Get("/NMS/Application/DragonMedical/DragonSvc/v1/Settings/User/" + Uri.EscapeDataString(settingName) + "?objectId=" + userId, Rest.SessionHeader(session)));
+    }
+
+    public byte[] SetUserSetting(string settingName, int userId, byte[] value)
+    {
+        string session = Rest.CallerSession();
+        if (session == null)
+            return null;
+        Rest.Post("/NMS/Platform/SettingSvc/v1/Settings/User/" + Uri.EscapeDataString(settingName) + "?objectId=" + userId, Rest.SessionHeader(session), Convert.ToBase64String(value));
+        using (SHA1 sha = SHA1.Create())
+            return sha.ComputeHash(value);
+    }
+
+    public byte[] GetMySettingHash(string settingName) { return Hash(GetMySetting(settingName)); }
+    public byte[] GetUserSettingHash(string settingName, int userId) { return Hash(GetUserSetting(settingName, userId)); }
+
+    public Setting GetGroupSetting(string settingName, int groupId) { throw NotHeld(); }
+    public byte[] SetGroupSetting(string settingName, int groupId, byte[] value) { throw NotHeld(); }
+    public byte[] GetGroupSettingHash(string settingName, int groupId) { throw NotHeld(); }
+    public Setting GetSiteSetting(string settingName, int siteId) { throw NotHeld(); }
+    public Setting GetMySiteSetting(string settingName) { throw NotHeld(); }
+    public byte[] SetSiteSetting(string settingName, int siteId, byte[] value) { throw NotHeld(); }
+    public byte[] GetSiteSettingHash(string settingName, int siteId) { throw NotHeld(); }
+    public Setting GetProductSetting(string settingName, int productId) { throw NotHeld(); }
+    public byte[] SetProductSetting(string settingName, int productId, byte[] value) { throw NotHeld(); }
+    public byte[] GetProductSettingHash(string settingName, int productId) { throw NotHeld(); }
+    public Setting GetAccountSetting(string settingName, int accountId) { throw NotHeld(); }
+    public Setting GetMyAccountSetting(string settingName) { throw NotHeld(); }
+    public byte[] SetAccountSetting(string settingName, int accountId, byte[] value) { throw NotHeld(); }
+    public byte[] GetAccountSettingHash(string settingName, int accountId) { throw NotHeld(); }
+    public Setting GetSystemSetting(string settingName) { throw NotHeld(); }
+    public byte[] SetSystemSetting(string settingName, byte[] value) { throw NotHeld(); }
+    public byte[] GetSystemSettingHash(string settingName) { throw NotHeld(); }
+    public void RemoveDragonUserProfile(int userId) { throw NotHeld(); }
+
+    private static Setting ToSetting(Dictionary<string, object> rest)
+    {
+        return new Setting
+        {
+            Name = (string)rest["Name"],
+            Value = Convert.FromBase64String((string)rest["Value"]),
+            Hash = rest.ContainsKey("Hash") ? (string)rest["Hash"] : null,
+        };
+    }
+
+    private static byte[] Hash(Setting setting)
+    {
+        return setting == null ? null : Convert.FromBase64String(setting.Hash);
+    }
+
+    private static FaultException<ServiceFault> NotHeld()
+    {
+        return new FaultException<ServiceFault>(new ServiceFault { ErrorCode = 6, Description = "Not held by the stand-in" }, "Not held by the stand-in");
+    }
+}
