@@ -217,8 +217,12 @@ static class Program
         interval.AddCommandCategoryCounter("Dictation", 2, false);
         interval.AddCommandCategoryCounter("Correction", 1, false);
         stats.Submit(interval);
+        // The stand-in's usage list is read over REST; over SOAP the job manager's worker is given
+        // two seconds to send the job.
+        if (Transport == SvcCommunicationType.eSvcCommSOAP)
+            System.Threading.Thread.Sleep(2000);
         string url = String.Format("https://{0}/NMS/Application/DragonMedical/UsageSvc/v1/Usage", nasservices.restwebsvcclients.RestComm.ServerAddress);
-        for (int i = 0; i < 50; i++)
+        for (int i = 0; i < 50 && Transport == SvcCommunicationType.eSvcCommREST; i++)
         {
             System.Threading.Thread.Sleep(200);
             using (var rs = nasservices.restwebsvcclients.RestComm.SendRequest(url))
@@ -255,7 +259,9 @@ static class Program
         added.Add(new WordItem("CABG", "cabbage", WordState.eWS_Normal, "en-US"));
         words.AddWordSet(added);
         ListWords(words, voc, 2, false);
-        words.DeleteWord(added.Get(0));
+        // The removed word is handed over hidden: the REST client hides what it deletes, and the
+        // SOAP client sends the state it is given.
+        words.DeleteWord(new WordItem("Nuance", "new ants", WordState.eWS_Disabled, "en-US"));
         words.ClearWordsList();
         ListWords(words, voc, 1, false);
         words.ProfileOptimizerServerAvailable = true;
@@ -334,7 +340,8 @@ static class Program
     /// </summary>
     static void CommandSets(AuthenticationWrapper auth)
     {
-        ICommandSetClient client = new RestCommandSetClient(auth);
+        ICommandSetClient client = Transport == SvcCommunicationType.eSvcCommSOAP
+            ? (ICommandSetClient)new SoapCommandSetClient(auth) : new RestCommandSetClient(auth);
         var sets = client.GetCommandSetListForUser("en-US", 0, 100);
         Console.WriteLine("{0} command set(s):", sets.Count);
         foreach (SpeechCommandSet set in sets)

@@ -1,6 +1,7 @@
 /*
  * Stand-in for the management server's SOAP services (the real ones can't be had here). It hosts
- * the library's own WCF service contracts in a ServiceHost over HTTPS on loopback, and answers the
+ * the library's own WCF service contracts (authentication, settings, transfer, speech data, words,
+ * auto-texts, command sets) in ServiceHosts over HTTPS on loopback, and answers the
  * status request on http://localhost:8051 that the SOAP sign-in reads first. It holds no data of
  * its own: every call is done by the REST stand-in (stubs/NmsServer) on the same users and data,
  * as the caller's user.
@@ -42,6 +43,11 @@ static class Program
         string root = "https://localhost:" + port + "/";
         Open(typeof(AuthenticationService), typeof(nasservices.authentication.IAuthentication), binding, root + "Authentication");
         Open(typeof(SettingsService), typeof(nasservices.settings.ISettings), binding, root + "Settings");
+        Open(typeof(TransferService), typeof(nasservices.transfer.ITransfer), binding, root + "Transfer");
+        Open(typeof(SpeechDataService), typeof(nasservices.speechdata.ISpeechData), binding, root + "SpeechData");
+        Open(typeof(SpeechWordService), typeof(nasservices.speechword.ISpeechWord), binding, root + "SpeechWord");
+        Open(typeof(SpeechCommandSetService), typeof(nasservices.speechcommandset.ISpeechCommandSet), binding, root + "SpeechCommandSet");
+        Open(typeof(SpeechAutoTextService), typeof(nasservices.speechautotext30.ISpeechAutoText), binding, root + "SpeechAutoText");
         Console.WriteLine("SOAP stand-in ready on " + root);
         Thread.Sleep(Timeout.Infinite);
     }
@@ -50,6 +56,7 @@ static class Program
     {
         var host = new ServiceHost(service, new Uri(address));
         host.AddServiceEndpoint(contract, binding, "");
+        host.Description.Behaviors.Find<System.ServiceModel.Description.ServiceDebugBehavior>().IncludeExceptionDetailInFaults = true;
         host.Open();
     }
 
@@ -58,7 +65,18 @@ static class Program
         while (true)
         {
             HttpListenerContext context = listener.GetContext();
-            string version = Rest.Get("/NMS/Platform/ConfigurationSvc/v1/Status", null)["NMSVersion"] as string;
+            string version;
+            try
+            {
+                version = Rest.Get("/NMS/Platform/ConfigurationSvc/v1/Status", null)["NMSVersion"] as string;
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("Status: the REST stand-in did not answer: " + e.Message);
+                context.Response.StatusCode = 503;
+                context.Response.Close();
+                continue;
+            }
             string xml = "<ServiceStatusResponse xmlns=\"http://schemas.datacontract.org/2004/07/Nuance.NAS.Connector.DictationTranscription\">"
                 + "<a:InterfaceType xmlns:a=\"http://schemas.datacontract.org/2004/07/Normenex.NAS.Connector.DictationTranscription\">" + InterfaceType + "</a:InterfaceType>"
                 + "<NMSVersion>" + SecurityElementEscape(version) + "</NMSVersion></ServiceStatusResponse>";

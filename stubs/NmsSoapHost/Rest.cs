@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
@@ -59,6 +60,18 @@ static class Rest
         return Json.Deserialize<Dictionary<string, object>>(Send("GET", path, authorization, null));
     }
 
+    /// <summary>A JSON string answer, such as a GUID or base64 data.</summary>
+    public static string GetString(string path, string authorization)
+    {
+        return Json.Deserialize<string>(Send("GET", path, authorization, null));
+    }
+
+    /// <summary>The objects of a JSON array read into a dictionary.</summary>
+    public static IEnumerable<Dictionary<string, object>> Items(object array)
+    {
+        return array == null ? new Dictionary<string, object>[0] : ((System.Collections.IEnumerable)array).Cast<Dictionary<string, object>>();
+    }
+
     public static object[] GetList(string path, string authorization)
     {
         return Json.Deserialize<object[]>(Send("GET", path, authorization, null));
@@ -69,10 +82,42 @@ static class Rest
         return Send("POST", path, authorization, Json.Serialize(body));
     }
 
+    /// <summary>The fault for what the stand-in does not hold.</summary>
+    public static FaultException<ServiceFault> NotHeld()
+    {
+        return new FaultException<ServiceFault>(new ServiceFault { ErrorCode = 6, Description = "Not held by the stand-in" }, "Not held by the stand-in");
+    }
+
+    /// <summary>A date for a REST query; dates before 1970 become 1970, as the REST clients send them.</summary>
+    public static string Since(DateTime since)
+    {
+        return (since < new DateTime(1970, 1, 1) ? new DateTime(1970, 1, 1) : since).ToString("s");
+    }
+
+    /// <summary>
+    /// Sends a request to the REST stand-in. The first TLS handshake with a server that has just
+    /// started is sometimes dropped, so a request that got no answer at all is tried twice more.
+    /// </summary>
     public static string Send(string method, string path, string authorization, string body)
+    {
+        for (int attempt = 1; ; attempt++)
+        {
+            try
+            {
+                return SendOnce(method, path, authorization, body);
+            }
+            catch (WebException e) when (e.Response == null && attempt < 3)
+            {
+                System.Threading.Thread.Sleep(200);
+            }
+        }
+    }
+
+    private static string SendOnce(string method, string path, string authorization, string body)
     {
         var request = (HttpWebRequest)WebRequest.Create("https://" + Address + path);
         request.Method = method;
+        request.KeepAlive = false;
         if (authorization != null)
             request.Headers["Authorization"] = authorization;
         if (body != null)

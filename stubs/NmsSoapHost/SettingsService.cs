@@ -53,24 +53,24 @@ public class SettingsService : nasservices.settings.ISettings
     public byte[] GetMySettingHash(string settingName) { return Hash(GetMySetting(settingName)); }
     public byte[] GetUserSettingHash(string settingName, int userId) { return Hash(GetUserSetting(settingName, userId)); }
 
-    public Setting GetGroupSetting(string settingName, int groupId) { throw NotHeld(); }
-    public byte[] SetGroupSetting(string settingName, int groupId, byte[] value) { throw NotHeld(); }
-    public byte[] GetGroupSettingHash(string settingName, int groupId) { throw NotHeld(); }
-    public Setting GetSiteSetting(string settingName, int siteId) { throw NotHeld(); }
-    public Setting GetMySiteSetting(string settingName) { throw NotHeld(); }
-    public byte[] SetSiteSetting(string settingName, int siteId, byte[] value) { throw NotHeld(); }
-    public byte[] GetSiteSettingHash(string settingName, int siteId) { throw NotHeld(); }
-    public Setting GetProductSetting(string settingName, int productId) { throw NotHeld(); }
-    public byte[] SetProductSetting(string settingName, int productId, byte[] value) { throw NotHeld(); }
-    public byte[] GetProductSettingHash(string settingName, int productId) { throw NotHeld(); }
-    public Setting GetAccountSetting(string settingName, int accountId) { throw NotHeld(); }
-    public Setting GetMyAccountSetting(string settingName) { throw NotHeld(); }
-    public byte[] SetAccountSetting(string settingName, int accountId, byte[] value) { throw NotHeld(); }
-    public byte[] GetAccountSettingHash(string settingName, int accountId) { throw NotHeld(); }
-    public Setting GetSystemSetting(string settingName) { throw NotHeld(); }
-    public byte[] SetSystemSetting(string settingName, byte[] value) { throw NotHeld(); }
-    public byte[] GetSystemSettingHash(string settingName) { throw NotHeld(); }
-    public void RemoveDragonUserProfile(int userId) { throw NotHeld(); }
+    public Setting GetGroupSetting(string settingName, int groupId) { throw Rest.NotHeld(); }
+    public byte[] SetGroupSetting(string settingName, int groupId, byte[] value) { throw Rest.NotHeld(); }
+    public byte[] GetGroupSettingHash(string settingName, int groupId) { throw Rest.NotHeld(); }
+    public Setting GetSiteSetting(string settingName, int siteId) { throw Rest.NotHeld(); }
+    public Setting GetMySiteSetting(string settingName) { throw Rest.NotHeld(); }
+    public byte[] SetSiteSetting(string settingName, int siteId, byte[] value) { throw Rest.NotHeld(); }
+    public byte[] GetSiteSettingHash(string settingName, int siteId) { throw Rest.NotHeld(); }
+    public Setting GetProductSetting(string settingName, int productId) { throw Rest.NotHeld(); }
+    public byte[] SetProductSetting(string settingName, int productId, byte[] value) { throw Rest.NotHeld(); }
+    public byte[] GetProductSettingHash(string settingName, int productId) { throw Rest.NotHeld(); }
+    public Setting GetAccountSetting(string settingName, int accountId) { throw Rest.NotHeld(); }
+    public Setting GetMyAccountSetting(string settingName) { throw Rest.NotHeld(); }
+    public byte[] SetAccountSetting(string settingName, int accountId, byte[] value) { throw Rest.NotHeld(); }
+    public byte[] GetAccountSettingHash(string settingName, int accountId) { throw Rest.NotHeld(); }
+    public Setting GetSystemSetting(string settingName) { throw Rest.NotHeld(); }
+    public byte[] SetSystemSetting(string settingName, byte[] value) { throw Rest.NotHeld(); }
+    public byte[] GetSystemSettingHash(string settingName) { throw Rest.NotHeld(); }
+    public void RemoveDragonUserProfile(int userId) { throw Rest.NotHeld(); }
 
     private static Setting ToSetting(Dictionary<string, object> rest)
     {
@@ -85,10 +85,5 @@ public class SettingsService : nasservices.settings.ISettings
     private static byte[] Hash(Setting setting)
     {
         return setting == null ? null : Convert.FromBase64String(setting.Hash);
-    }
-
-    private static FaultException<ServiceFault> NotHeld()
-    {
-        return new FaultException<ServiceFault>(new ServiceFault { ErrorCode = 6, Description = "Not held by the stand-in" }, "Not held by the stand-in");
     }
 }
