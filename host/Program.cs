@@ -10,7 +10,7 @@
  *   NasHost.exe transfer <server address> <user> <password> <licence type GUID> <file> <download path> <log file>
  *   NasHost.exe words <server address> <user> <password> <licence type GUID> <cache folder>
  *   NasHost.exe autotexts <server address> <user> <password> <licence type GUID>
- *   NasHost.exe commandsets <server address> <user> <password> <licence type GUID>
+ *   NasHost.exe commandsets <server address> <user> <password> <licence type GUID> <folder>
  *
  * "--soap" before the command talks SOAP instead of REST; the server address is then the host
  * name alone, as the SOAP endpoints' ports come from the endpoint configuration.
@@ -93,7 +93,7 @@ static class Program
                 return 0;
             case "autotexts":
             case "commandsets":
-                if (args.Length < 5)
+                if (args.Length < (command == "autotexts" ? 5 : 6))
                     break;
                 auth = SignIn(args[1], args[2], args[3], args[4]);
                 if (auth == null)
@@ -101,7 +101,7 @@ static class Program
                 if (command == "autotexts")
                     AutoTexts();
                 else
-                    CommandSets((AuthenticationWrapper)auth);
+                    CommandSets((AuthenticationWrapper)auth, args[5]);
                 auth.CloseSession();
                 return 0;
         }
@@ -112,7 +112,7 @@ static class Program
             + " | transfer <address> <user> <password> <licence type> <file> <download path> <log file>"
             + " | words <address> <user> <password> <licence type> <cache folder>"
             + " | autotexts <address> <user> <password> <licence type>"
-            + " | commandsets <address> <user> <password> <licence type>");
+            + " | commandsets <address> <user> <password> <licence type> <folder>");
         return 2;
     }
 
@@ -335,24 +335,28 @@ static class Program
     }
 
     /// <summary>
-    /// Lists the command sets the user may use and downloads the first set's body through the
-    /// transfer service by the GUID the server gives for it.
+    /// Lists the command sets the user may use, brings them into the folder through the command
+    /// set manager (which downloads each body through the transfer service) and saves the
+    /// timestamps; a second manager then finds nothing new.
     /// </summary>
-    static void CommandSets(AuthenticationWrapper auth)
+    static void CommandSets(AuthenticationWrapper auth, string folder)
     {
-        ICommandSetClient client = Transport == SvcCommunicationType.eSvcCommSOAP
-            ? (ICommandSetClient)new SoapCommandSetClient(auth) : new RestCommandSetClient(auth);
-        var sets = client.GetCommandSetListForUser("en-US", 0, 100);
+        new NmsSvcMgrFactory().GetSvcMgr().SettingsSvc = new SettingsWrapper(auth, Transport);
+        IDnsCommandSetMgr manager = new DnsCommandSetMgr();
+        manager.LocalCommandSetFolderPath = folder;
+        var sets = manager.GetCmdSetClient().GetCommandSetListForUser("en-US", 0, 100);
         Console.WriteLine("{0} command set(s):", sets.Count);
         foreach (SpeechCommandSet set in sets)
             Console.WriteLine("  {0} '{1}' {2} owned by {3} {4}", set.UID, set.Name, set.Locale, set.OwnerType, set.OwnerName);
-        if (sets.Count == 0)
-            return;
-        Guid body = client.GetCommandSetBodyGUID(sets[0].UID);
-        ITransferSvc transfer = new TransferWrapper(auth, Transport);
-        long size = transfer.GetFileSize(body.ToString());
-        byte[] data = transfer.DownloadFileChunk(body.ToString(), 0, (int)size);
-        Console.WriteLine("Body {0} ({1} bytes):", body, size);
-        Console.WriteLine(System.Text.Encoding.UTF8.GetString(data));
+        bool found;
+        IDnsCommandSetList paths = manager.UpdateCommandSets("en-US", out found);
+        Console.WriteLine("Update: new command sets {0}", found);
+        for (int i = 0; i < paths.Count; i++)
+            Console.WriteLine("  {0}: {1} bytes", paths.GetCommandSetPath(i), new FileInfo(paths.GetCommandSetPath(i)).Length);
+        manager.SendTimestampsToNMS();
+        IDnsCommandSetMgr again = new DnsCommandSetMgr();
+        again.LocalCommandSetFolderPath = folder;
+        again.UpdateCommandSets("en-US", out found);
+        Console.WriteLine("Second update: new command sets {0}", found);
     }
 }

@@ -95,19 +95,24 @@ public class AutoTextTests
     }
 
     [Fact]
-    public void CommandSetsAreListedAndTheirBodyDownloads()
+    public void CommandSetsAreDownloadedOnceUntilTheyChange()
     {
         using (var server = new StandInServer("alice:secret:" + StandInServer.LicenseType))
         {
             AuthenticationWrapper auth = SignIn(server);
-            ICommandSetClient client = new RestCommandSetClient(auth);
-            var sets = client.GetCommandSetListForUser("en-US", 0, 100);
-            Assert.Equal("Radiology Commands", Assert.Single(sets).Name);
+            new NmsSvcMgrFactory().GetSvcMgr().SettingsSvc = new SettingsWrapper(auth, SvcCommunicationType.eSvcCommREST);
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "nasservices-sets-" + Guid.NewGuid().ToString("N"));
+            IDnsCommandSetMgr manager = new DnsCommandSetMgr { LocalCommandSetFolderPath = folder };
+            bool found;
+            IDnsCommandSetList paths = manager.UpdateCommandSets("en-US", out found);
+            Assert.True(found);
+            Assert.Equal(1, paths.Count);
+            Assert.Contains("insert normal chest", System.IO.File.ReadAllText(paths.GetCommandSetPath(0)));
+            manager.SendTimestampsToNMS();
 
-            string body = client.GetCommandSetBodyGUID(sets[0].UID).ToString();
-            ITransferSvc transfer = new TransferWrapper(auth, SvcCommunicationType.eSvcCommREST);
-            byte[] data = transfer.DownloadFileChunk(body, 0, (int)transfer.GetFileSize(body));
-            Assert.Contains("insert normal chest", System.Text.Encoding.UTF8.GetString(data));
+            IDnsCommandSetMgr again = new DnsCommandSetMgr { LocalCommandSetFolderPath = folder };
+            again.UpdateCommandSets("en-US", out found);
+            Assert.False(found);
         }
     }
 }
