@@ -7,15 +7,6 @@ using Xunit;
 
 public class AutoTextTests
 {
-    private static AuthenticationWrapper SignIn(StandInServer server)
-    {
-        INmsSvcMgr svcMgr = new NmsSvcMgrFactory().GetSvcMgr();
-        svcMgr.Initialize(server.Address, SvcCommunicationType.eSvcCommREST);
-        var auth = (AuthenticationWrapper)svcMgr.authenticationSvc;
-        Assert.True(auth.OpenSession(server.Address, "tests", "alice", "secret", StandInServer.LicenseType, true, null, null, null).Valid);
-        return auth;
-    }
-
     private static MyAutoTextItem NewItem(string spokenForm, string text, string type = "")
     {
         var item = new MyAutoTextItem("User", DateTime.MinValue, true, true, "en-US", spokenForm, spokenForm, false, 0, false, type);
@@ -40,7 +31,7 @@ public class AutoTextTests
     {
         using (var server = new StandInServer("alice:secret:" + StandInServer.LicenseType))
         {
-            SignIn(server);
+            server.SignIn();
             ISpeechAutoTextSvc autoTexts = new SpeechAutoTextWrapper();
             autoTexts.SaveAutoText(NewItem("normal chest", "The lungs are clear."));
             autoTexts.SaveAutoText(NewItem("normal heart", "The heart is normal."));
@@ -62,7 +53,7 @@ public class AutoTextTests
     {
         using (var server = new StandInServer("alice:secret:" + StandInServer.LicenseType))
         {
-            SignIn(server);
+            server.SignIn();
             ISpeechAutoTextSvc autoTexts = new SpeechAutoTextWrapper();
             autoTexts.SaveAutoText(NewItem("normal chest", "The lungs are clear."));
             var conflict = Assert.ThrowsAny<COMException>(() => autoTexts.SaveAutoText(NewItem("Normal Chest", "Other text.")));
@@ -75,7 +66,7 @@ public class AutoTextTests
     {
         using (var server = new StandInServer("alice:secret:" + StandInServer.LicenseType))
         {
-            SignIn(server);
+            server.SignIn();
             ISpeechAutoTextSvc autoTexts = new SpeechAutoTextWrapper();
             MyAutoTextItem command = NewItem("open notes", "", "DragonStepByStep");
             command.Contents.AddAction((int)MyCommandActionType.dmact_ActionType_Execute, 0, "notepad.exe", "notes.txt", "C:\\", 1, 0, null);
@@ -99,7 +90,7 @@ public class AutoTextTests
     {
         using (var server = new StandInServer("alice:secret:" + StandInServer.LicenseType))
         {
-            AuthenticationWrapper auth = SignIn(server);
+            AuthenticationWrapper auth = server.SignIn();
             new NmsSvcMgrFactory().GetSvcMgr().SettingsSvc = new SettingsWrapper(auth, SvcCommunicationType.eSvcCommREST);
             string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "nasservices-sets-" + Guid.NewGuid().ToString("N"));
             IDnsCommandSetMgr manager = new DnsCommandSetMgr { LocalCommandSetFolderPath = folder };

@@ -11,21 +11,12 @@ public class SettingsTests
         return settings;
     }
 
-    private static AuthenticationWrapper SignIn(StandInServer server)
-    {
-        INmsSvcMgr svcMgr = new NmsSvcMgrFactory().GetSvcMgr();
-        svcMgr.Initialize(server.Address, SvcCommunicationType.eSvcCommREST);
-        var auth = (AuthenticationWrapper)svcMgr.authenticationSvc;
-        Assert.True(auth.OpenSession(server.Address, "tests", "alice", "secret", StandInServer.LicenseType, true, null, null, null).Valid);
-        return auth;
-    }
-
     [Fact]
     public void SavedOptionIsReadBackFromTheServer()
     {
         using (var server = new StandInServer("alice:secret:" + StandInServer.LicenseType))
         {
-            AuthenticationWrapper auth = SignIn(server);
+            AuthenticationWrapper auth = server.SignIn();
             SettingsWrapper settings = Load(auth);
             Assert.Equal("General", settings.get_Option(DgnNASOptions.UserTopic));
             settings.put_Option(DgnNASOptions.UserTopic, "Cardiology");
@@ -39,7 +30,7 @@ public class SettingsTests
     {
         using (var server = new StandInServer("alice:secret:" + StandInServer.LicenseType))
         {
-            AuthenticationWrapper auth = SignIn(server);
+            AuthenticationWrapper auth = server.SignIn();
             SettingsWrapper settings = Load(auth);
             auth.LastError = "";
             settings.put_Option(DgnNASOptions.UserDictationSource, "1;99");

@@ -4,6 +4,9 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using nasservices;
+using nasservices.nmssvcmgr;
+using Xunit;
 
 /// <summary>
 /// Starts the stand-in server in stubs/ on a free loopback port for one test and stops it after.
@@ -53,6 +56,16 @@ public sealed class StandInServer : IDisposable
         }
         Dispose();
         throw new InvalidOperationException("The stand-in server did not start");
+    }
+
+    /// <summary>Starts the service manager over REST for this server and signs alice in.</summary>
+    public AuthenticationWrapper SignIn()
+    {
+        INmsSvcMgr svcMgr = new NmsSvcMgrFactory().GetSvcMgr();
+        svcMgr.Initialize(Address, SvcCommunicationType.eSvcCommREST);
+        var auth = (AuthenticationWrapper)svcMgr.authenticationSvc;
+        Assert.True(auth.OpenSession(Address, "tests", "alice", "secret", LicenseType, true, null, null, null).Valid);
+        return auth;
     }
 
     /// <summary>

@@ -8,11 +8,7 @@ public class TransferTests
 {
     private static TransferWrapper SignIn(StandInServer server)
     {
-        INmsSvcMgr svcMgr = new NmsSvcMgrFactory().GetSvcMgr();
-        svcMgr.Initialize(server.Address, SvcCommunicationType.eSvcCommREST);
-        var auth = (AuthenticationWrapper)svcMgr.authenticationSvc;
-        Assert.True(auth.OpenSession(server.Address, "tests", "alice", "secret", StandInServer.LicenseType, true, null, null, null).Valid);
-        return new TransferWrapper(auth, SvcCommunicationType.eSvcCommREST);
+        return new TransferWrapper(server.SignIn(), SvcCommunicationType.eSvcCommREST);
     }
 
     [Fact]

@@ -10,15 +10,6 @@ public class UsageStatsTests
 {
     private static readonly string CacheFolder = Path.Combine(Path.GetTempPath(), "nasservices-tests-" + Guid.NewGuid().ToString("N"));
 
-    private static AuthenticationWrapper SignIn(StandInServer server)
-    {
-        INmsSvcMgr svcMgr = new NmsSvcMgrFactory().GetSvcMgr();
-        svcMgr.Initialize(server.Address, SvcCommunicationType.eSvcCommREST);
-        var auth = (AuthenticationWrapper)svcMgr.authenticationSvc;
-        Assert.True(auth.OpenSession(server.Address, "tests", "alice", "secret", StandInServer.LicenseType, true, null, null, null).Valid);
-        return auth;
-    }
-
     private static IStatisticsInterval Interval(uint dictationWords)
     {
         IStatisticsInterval interval = new StatisticsInterval();
@@ -47,7 +38,7 @@ public class UsageStatsTests
     {
         using (var server = new StandInServer("alice:secret:" + StandInServer.LicenseType))
         {
-            var stats = new UsageStatsWrapper(SignIn(server), SvcCommunicationType.eSvcCommREST);
+            var stats = new UsageStatsWrapper(server.SignIn(), SvcCommunicationType.eSvcCommREST);
             Assert.True(stats.Initialize(CacheFolder));
             try
             {
@@ -67,7 +58,7 @@ public class UsageStatsTests
     {
         Directory.CreateDirectory(CacheFolder);
         var first = new StandInServer("alice:secret:" + StandInServer.LicenseType);
-        var stats = new UsageStatsWrapper(SignIn(first), SvcCommunicationType.eSvcCommREST);
+        var stats = new UsageStatsWrapper(first.SignIn(), SvcCommunicationType.eSvcCommREST);
         Assert.True(stats.Initialize(CacheFolder));
         try
         {
@@ -76,7 +67,7 @@ public class UsageStatsTests
             Thread.Sleep(1000);
             using (var again = new StandInServer(first.Port, "alice:secret:" + StandInServer.LicenseType))
             {
-                SignIn(again);
+                again.SignIn();
                 stats.Submit(Interval(2));
                 string held = WaitForUploads(again, 2);
                 Assert.Equal(2, held.Split(new[] { "\"Data\"" }, StringSplitOptions.None).Length - 1);

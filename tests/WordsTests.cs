@@ -13,11 +13,7 @@ public class WordsTests
 
     private static void SignIn(StandInServer server)
     {
-        INmsSvcMgr svcMgr = new NmsSvcMgrFactory().GetSvcMgr();
-        svcMgr.Initialize(server.Address, SvcCommunicationType.eSvcCommREST);
-        var auth = (AuthenticationWrapper)svcMgr.authenticationSvc;
-        Assert.True(auth.OpenSession(server.Address, "tests", "alice", "secret", StandInServer.LicenseType, true, null, null, null).Valid);
-        svcMgr.SettingsSvc = new SettingsWrapper(auth, SvcCommunicationType.eSvcCommREST);
+        new NmsSvcMgrFactory().GetSvcMgr().SettingsSvc = new SettingsWrapper(server.SignIn(), SvcCommunicationType.eSvcCommREST);
     }
 
     /// <summary>A workstation's word service with the job manager running, as the host starts it.</summary>
