@@ -5,7 +5,7 @@
  *   NasHost.exe info
  *   NasHost.exe signin <server address> <user> <password> <licence type GUID>
  *   NasHost.exe settings <server address> <user> <password> <licence type GUID> <topic>
- *   NasHost.exe advisor <server address> <user> <password> <licence type GUID>
+ *   NasHost.exe advisor <server address> <user> <password> <licence type GUID> <text>
  *   NasHost.exe stats <server address> <user> <password> <licence type GUID> <cache folder>
  *   NasHost.exe transfer <server address> <user> <password> <licence type GUID> <file> <download path> <log file>
  *   NasHost.exe words <server address> <user> <password> <licence type GUID> <cache folder>
@@ -56,12 +56,12 @@ static class Program
                 auth.CloseSession();
                 return 0;
             case "advisor":
-                if (args.Length < 5)
+                if (args.Length < 6)
                     break;
                 auth = SignIn(args[1], args[2], args[3], args[4]);
                 if (auth == null)
                     return 1;
-                Advisor((AuthenticationWrapper)auth);
+                Advisor((AuthenticationWrapper)auth, args[5]);
                 auth.CloseSession();
                 return 0;
             case "stats":
@@ -107,7 +107,7 @@ static class Program
         }
         Console.Error.WriteLine("usage: NasHost.exe [--soap] info | signin <address> <user> <password> <licence type>"
             + " | settings <address> <user> <password> <licence type> <topic>"
-            + " | advisor <address> <user> <password> <licence type>"
+            + " | advisor <address> <user> <password> <licence type> <text>"
             + " | stats <address> <user> <password> <licence type> <cache folder>"
             + " | transfer <address> <user> <password> <licence type> <file> <download path> <log file>"
             + " | words <address> <user> <password> <licence type> <cache folder>"
@@ -184,10 +184,12 @@ static class Program
     }
 
     /// <summary>
-    /// Loads the user's settings for the advisor, listens to its events and enables it; the
-    /// advisor writes its messages to the console in mock mode.
+    /// Loads the user's settings and the organization's advisor settings, listens to the
+    /// advisor's events and enables it, the server's service URL and token replacing the host's
+    /// (the advisor writes its messages to the console in mock mode). Then runs it on the text,
+    /// kicks off auto processing, prints what the advisor reports and disables it.
     /// </summary>
-    static void Advisor(AuthenticationWrapper auth)
+    static void Advisor(AuthenticationWrapper auth, string text)
     {
         var settings = new SettingsWrapper(auth, Transport);
         settings.Initialize(DgnEditionTypes.MedicalEnterprise, DgnLanguageOptions.English, DgnDialectOptions.USEnglish);
@@ -197,8 +199,16 @@ static class Program
         advisor.CapdErrorEvent += error => Console.WriteLine("Advisor error: " + error);
         advisor.NumberOfAdviceChangedEvent += count => Console.WriteLine("Advice: " + count);
         int result = advisor.Initialize(auth.UserName, auth.SessionInfo.AccountGuidString, true, true,
-            "https://localhost/advisor", "token", CapdLogLevel.Error);
+            "https://localhost/advisor", "token", CapdLogLevel.Debug);
         Console.WriteLine("Advisor Initialize returned {0}", result);
+        if (result != 0)
+            return;
+        Guid editControl = Guid.NewGuid();
+        advisor.RunAdvisor(editControl, "NasHost.Note", text);
+        advisor.KickOffAutoProcessing(editControl, "NasHost.Note");
+        Console.WriteLine("Number of advice: {0}; auto processing: {1}, every {2} s", advisor.NumberOfAdvice(),
+            advisor.IsAutoProcessingEnabled(), advisor.AutoProcessingFrequency());
+        advisor.Uninitialize();
     }
 
     /// <summary>

@@ -8,8 +8,6 @@
  * m_Settings and the log level set by Initialize are the state that all later calls read; the
  * remaining classes are a forward-only cursor over a string list and two plain COM data holders.
  */
-using Nuance.Licensing;
-
 using SoD.BLL.CAPD;
 
 using System;

@@ -3,6 +3,7 @@
  * A user who saved none of a name gets settings/<name>.user.xml where there is one.
  * The merged settings of a name are the application's settings from settings/<name>.xml with the
  * user's own settings of that name laid over them, element by element.
+ * The organization's medical advisor settings are the JSON in settings/DMASettings.json.
  */
 using System.Security.Cryptography;
 using System.Text.Json;
@@ -30,6 +31,16 @@ public static class SettingsEndpoints
             lock (store)
                 user.Settings[name] = value;
             return NmsStore.Reply(Convert.ToBase64String(SHA1.HashData(value)));
+        });
+
+        app.MapGet("/NMS/Application/DragonMedical/DragonSvc/v1/DMASettings/{accountId}", (HttpRequest request, int accountId) =>
+        {
+            if (store.SessionUser(request) == null)
+                return NmsStore.NotSignedIn();
+            string file = Path.Combine(folder, "DMASettings.json");
+            if (accountId != NmsStore.OrganizationUID || !File.Exists(file))
+                return NmsStore.Fault(404, NmsErrorCode.SettingNotFound, "No advisor settings of organization " + accountId);
+            return Results.Text(File.ReadAllText(file), "application/json");
         });
 
         app.MapGet("/NMS/Application/DragonMedical/DragonSvc/v1/MergedSettings/{name}", (HttpRequest request, string name) =>

@@ -1,8 +1,7 @@
 /*
  * Stand-in for the advisor SDK's workflow manager singleton. The real one runs the advisor engine
  * against its service and draws the advisor window; this one only keeps the state the calls set
- * (enabled or not, the foreground window, the last text sent) and has no advice to give.
- * Enabling first asks the licence check, as the SDK does, and fails when it is refused.
+ * (enabled or not, the service, the foreground window, the last text sent) and has no advice to give.
  */
 using System;
 
@@ -30,15 +29,15 @@ namespace SoD.BLL.CAPD
         public bool Enabled { get; private set; }
         public IntPtr ForegroundWindow { get; private set; }
         public string LastText { get; private set; }
+        public string ServiceUrl { get; private set; }
         public bool Anchored { get; private set; }
         public int NumberOfAdvice { get { return 0; } }
 
         public void enableCapd(string userName, string organizationGuid, bool advisorEnabled, bool mockEditControl,
             string advisorURL, string advisorAuthToken, long autoProcessingInterval)
         {
-            if (!Nuance.Licensing.LicenseCheck.IsLicensed("MedicalAdvisor"))
-                throw new UnauthorizedAccessException("The medical advisor licence was refused");
             Enabled = advisorEnabled;
+            ServiceUrl = advisorURL;
         }
 
         public void disableCapd()
