@@ -168,7 +168,8 @@ static class Program
     }
 
     /// <summary>
-    /// Reads the user's topic, changes it, saves the settings and reads it back from the server.
+    /// Reads the user's topic and a site option, changes the topic, saves the settings and reads
+    /// the topic back from the server.
     /// </summary>
     static void Settings(AuthenticationWrapper auth, string topic)
     {
@@ -176,6 +177,7 @@ static class Program
         settings.Initialize(DgnEditionTypes.MedicalEnterprise, DgnLanguageOptions.English, DgnDialectOptions.USEnglish);
         new NmsSvcMgrFactory().GetSvcMgr().SettingsSvc = (SettingsWrapper)settings;
         Console.WriteLine("Topic: {0}", settings.get_Option(DgnNASOptions.UserTopic));
+        Console.WriteLine("Site option AllowNASLDAPSignOn: {0}", settings.get_Option(DgnNASOptions.AllowNASLDAPSignOn));
         settings.put_Option(DgnNASOptions.UserTopic, topic);
         settings.SaveSettings();
         settings = new SettingsWrapper(auth, Transport);

@@ -12,13 +12,14 @@ public class SettingsTests
     }
 
     [Fact]
-    public void SavedOptionIsReadBackFromTheServer()
+    public void SavedOptionIsReadBackFromTheServerWithTheSiteOptions()
     {
         using (var server = new StandInServer("alice:secret:" + StandInServer.LicenseType))
         {
             AuthenticationWrapper auth = server.SignIn();
             SettingsWrapper settings = Load(auth);
             Assert.Equal("General", settings.get_Option(DgnNASOptions.UserTopic));
+            Assert.Equal(1, settings.get_Option(DgnNASOptions.AllowNASLDAPSignOn));
             settings.put_Option(DgnNASOptions.UserTopic, "Cardiology");
             settings.SaveSettings();
             Assert.Equal("Cardiology", Load(auth).get_Option(DgnNASOptions.UserTopic));

@@ -5,7 +5,7 @@ using Xunit;
 public class SoapTests
 {
     [Fact]
-    public void SignInAndSettingsRoundTripOverSoap()
+    public void SignInSettingsRoundTripAndProfileRemovalOverSoap()
     {
         using (var server = new StandInServer("alice:secret:" + StandInServer.LicenseType).WithSoap())
         {
@@ -23,6 +23,12 @@ public class SoapTests
             settings = new SettingsWrapper(auth, SvcCommunicationType.eSvcCommSOAP);
             settings.Initialize(DgnEditionTypes.MedicalEnterprise, DgnLanguageOptions.English, DgnDialectOptions.USEnglish);
             Assert.Equal("Cardiology", settings.get_Option(DgnNASOptions.UserTopic));
+            Assert.Equal(true, settings.get_Option(DgnNASOptions.DisplayvSyncStatusTrayIcon));
+
+            settings.RemoveDragonUserProfile();
+            settings = new SettingsWrapper(auth, SvcCommunicationType.eSvcCommSOAP);
+            settings.Initialize(DgnEditionTypes.MedicalEnterprise, DgnLanguageOptions.English, DgnDialectOptions.USEnglish);
+            Assert.Equal("General", settings.get_Option(DgnNASOptions.UserTopic));
             auth.CloseSession();
         }
     }

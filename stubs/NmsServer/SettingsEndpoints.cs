@@ -3,7 +3,9 @@
  * A user who saved none of a name gets settings/<name>.user.xml where there is one.
  * The merged settings of a name are the application's settings from settings/<name>.xml with the
  * user's own settings of that name laid over them, element by element.
- * The organization's medical advisor settings are the JSON in settings/DMASettings.json.
+ * The organization's medical advisor settings are the JSON in settings/DMASettings.json, and the
+ * site settings of a name are settings/<name>.site.xml (the stand-in holds one site).
+ * Removing a user's Dragon profile forgets all the settings the user saved.
  */
 using System.Security.Cryptography;
 using System.Text.Json;
@@ -19,6 +21,28 @@ public static class SettingsEndpoints
             ReadSetting(store, request, name, null, folder));
         app.MapGet("/NMS/Application/DragonMedical/DragonSvc/v1/Settings/User/{name}", (HttpRequest request, string name, int objectId) =>
             ReadSetting(store, request, name, objectId, folder));
+
+        app.MapGet("/NMS/Platform/SettingSvc/v1/Settings/Site/{name}", (HttpRequest request, string name) =>
+        {
+            if (store.SessionUser(request) == null)
+                return NmsStore.NotSignedIn();
+            string file = Path.Combine(folder, Path.GetFileName(name) + ".site.xml");
+            if (!File.Exists(file))
+                return NmsStore.Fault(404, NmsErrorCode.SettingNotFound, "No site setting " + name);
+            return NmsStore.Reply(new { Name = name, Value = Convert.ToBase64String(File.ReadAllBytes(file)) });
+        });
+
+        app.MapDelete("/NMS/Application/DragonMedical/DragonSvc/v1/Profile/{userId}", (HttpRequest request, int userId) =>
+        {
+            NmsUser user = store.SessionUser(request);
+            if (user == null)
+                return NmsStore.NotSignedIn();
+            if (userId != user.UID)
+                return NmsStore.Fault(403, NmsErrorCode.InvalidParameter, "Profile of another user");
+            lock (store)
+                user.Settings.Clear();
+            return Results.Ok();
+        });
 
         app.MapPost("/NMS/Platform/SettingSvc/v1/Settings/User/{name}", async (HttpRequest request, string name, int? objectId) =>
         {

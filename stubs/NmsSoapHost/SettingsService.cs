@@ -1,7 +1,8 @@
 /*
- * SOAP stand-in: the settings service, for the caller's own settings and the merged application
- * settings, read and saved through the REST stand-in. The settings of groups, sites, products,
- * accounts and the system are not held by the stand-in, and asking for them is refused.
+ * SOAP stand-in: the settings service, for the caller's own settings, the merged application
+ * settings and the caller's site settings, read and saved through the REST stand-in, and the
+ * removal of the caller's Dragon profile. The settings of groups, other sites, products, accounts
+ * and the system are not held by the stand-in, and asking for them is refused.
  */
 using System;
 using System.Collections.Generic;
@@ -50,6 +51,19 @@ public class SettingsService : nasservices.settings.ISettings
             return sha.ComputeHash(value);
     }
 
+    public Setting GetMySiteSetting(string settingName)
+    {
+        string session = Rest.CallerSession();
+        return session == null ? null : ToSetting(Rest.Get("/NMS/Platform/SettingSvc/v1/Settings/Site/" + Uri.EscapeDataString(settingName), Rest.SessionHeader(session)));
+    }
+
+    public void RemoveDragonUserProfile(int userId)
+    {
+        string session = Rest.CallerSession();
+        if (session != null)
+            Rest.Send("DELETE", "/NMS/Application/DragonMedical/DragonSvc/v1/Profile/" + userId, Rest.SessionHeader(session), null);
+    }
+
     public byte[] GetMySettingHash(string settingName) { return Hash(GetMySetting(settingName)); }
     public byte[] GetUserSettingHash(string settingName, int userId) { return Hash(GetUserSetting(settingName, userId)); }
 
@@ -57,7 +71,6 @@ public class SettingsService : nasservices.settings.ISettings
     public byte[] SetGroupSetting(string settingName, int groupId, byte[] value) { throw Rest.NotHeld(); }
     public byte[] GetGroupSettingHash(string settingName, int groupId) { throw Rest.NotHeld(); }
     public Setting GetSiteSetting(string settingName, int siteId) { throw Rest.NotHeld(); }
-    public Setting GetMySiteSetting(string settingName) { throw Rest.NotHeld(); }
     public byte[] SetSiteSetting(string settingName, int siteId, byte[] value) { throw Rest.NotHeld(); }
     public byte[] GetSiteSettingHash(string settingName, int siteId) { throw Rest.NotHeld(); }
     public Setting GetProductSetting(string settingName, int productId) { throw Rest.NotHeld(); }
@@ -70,7 +83,6 @@ public class SettingsService : nasservices.settings.ISettings
     public Setting GetSystemSetting(string settingName) { throw Rest.NotHeld(); }
     public byte[] SetSystemSetting(string settingName, byte[] value) { throw Rest.NotHeld(); }
     public byte[] GetSystemSettingHash(string settingName) { throw Rest.NotHeld(); }
-    public void RemoveDragonUserProfile(int userId) { throw Rest.NotHeld(); }
 
     private static Setting ToSetting(Dictionary<string, object> rest)
     {
