@@ -145,30 +145,39 @@ namespace nasservices
                 dragonlog.DragonLog.Log(string.Format("[Settings] Error: SoapCommandSetClient:GetCommandSetListForUser() - commandSetClient is NULL"));
                 throw new NullReferenceException("Unable to call GetCommandSetListForUser.  commandSetClient is null");
             }
-            if (string.IsNullOrEmpty(sLanguageID))
+            try
             {
-                throw new ArgumentNullException("Unable to call GetCommandSetListForUser.  sLanguageID is null or empty");
-            }
-            if (nStartingRow < 0)
-            {
-                throw new ArgumentOutOfRangeException("Unable to call GetCommandSetListForUser.  nStartingRow is less than zero");
-            }
-            // Only the upper limit of 500 rows is enforced; zero or negative row counts are passed
-            // through to the server.
-            if (nNumberOfRows > 500)
-            {
-                throw new ArgumentOutOfRangeException("Unable to call GetCommandSetListForUser.  nNumberOfRows exceeds maximum value");
-            }
+                if (string.IsNullOrEmpty(sLanguageID))
+                {
+                    throw new ArgumentNullException("Unable to call GetCommandSetListForUser.  sLanguageID is null or empty");
+                }
+                if (nStartingRow < 0)
+                {
+                    throw new ArgumentOutOfRangeException("Unable to call GetCommandSetListForUser.  nStartingRow is less than zero");
+                }
+                // Only the upper limit of 500 rows is enforced; zero or negative row counts are passed
+                // through to the server.
+                if (nNumberOfRows > 500)
+                {
+                    throw new ArgumentOutOfRangeException("Unable to call GetCommandSetListForUser.  nNumberOfRows exceeds maximum value");
+                }
 
-            PagingData pagingData = new PagingData();
-            pagingData.StartingRow = nStartingRow;
-            pagingData.NumberRows = nNumberOfRows;
+                PagingData pagingData = new PagingData();
+                pagingData.StartingRow = nStartingRow;
+                pagingData.NumberRows = nNumberOfRows;
 
-            bool includeInteractive = true;
-            // Interactive command sets are always requested; callers have no way to exclude them.
-            SpeechCommandSetUICollection collection = commandSetClient.SelectSpeechCommandSetsUIUser(sLanguageID, includeInteractive, pagingData);
-            var result = UICollectionToSpeechCommandSetList(collection);
-            return result;
+                bool includeInteractive = true;
+                // Interactive command sets are always requested; callers have no way to exclude them.
+                SpeechCommandSetUICollection collection = commandSetClient.SelectSpeechCommandSetsUIUser(sLanguageID, includeInteractive, pagingData);
+                var result = UICollectionToSpeechCommandSetList(collection);
+                commandSetClient.Close();
+                return result;
+            }
+            catch
+            {
+                commandSetClient.Abort();
+                throw;
+            }
         }
 
         /// <summary>
@@ -187,9 +196,18 @@ namespace nasservices
                 throw new NullReferenceException("Unable to call GetCommandSetBodyGUID.  commandSetClient is null");
             }
 
-            // The returned GUID comes straight from the server call, with no check or conversion.
-            Guid cmdSetBodyGUID = commandSetClient.DownloadSpeechCommandSetBody(UID);
-            return cmdSetBodyGUID;
+            try
+            {
+                // The returned GUID comes straight from the server call, with no check or conversion.
+                Guid cmdSetBodyGUID = commandSetClient.DownloadSpeechCommandSetBody(UID);
+                commandSetClient.Close();
+                return cmdSetBodyGUID;
+            }
+            catch
+            {
+                commandSetClient.Abort();
+                throw;
+            }
         }
     }
 
