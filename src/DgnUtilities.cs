@@ -129,12 +129,15 @@ namespace nasservices
                 {
                     int totalRules = allSettings.Rules.Length;
                     // A missing destination array is allocated at the source length, and an
-                    // existing one is kept and reused. Example: three source rules and a null
+                    // existing one shorter than the source is extended, keeping its rules.
+                    // Example: three source rules and a null
                     // destination give a new array of three, three new rules and three CopyObject
                     // calls.
-                    if (userSettings.Rules == null)
+                    if (userSettings.Rules == null || userSettings.Rules.Length < totalRules)
                     {
-                        userSettings.Rules = new DragonUserSettingsFormatingGeneralRulesFormatRule[totalRules];
+                        DragonUserSettingsFormatingGeneralRulesFormatRule[] rules = userSettings.Rules;
+                        Array.Resize(ref rules, totalRules);
+                        userSettings.Rules = rules;
                     }
 
                     for (int n = 0; n < totalRules; n++)
@@ -183,9 +186,11 @@ namespace nasservices
                 if (p.Name == "Rules")
                 {
                     int totalRules = allSettings.Rules.Length;
-                    if (userSettings.Rules == null)
+                    if (userSettings.Rules == null || userSettings.Rules.Length < totalRules)
                     {
-                        userSettings.Rules = new DragonEngUserSettingsFormatingGeneralRulesFormatRule[totalRules];
+                        DragonEngUserSettingsFormatingGeneralRulesFormatRule[] rules = userSettings.Rules;
+                        Array.Resize(ref rules, totalRules);
+                        userSettings.Rules = rules;
                     }
 
                     for (int n = 0; n < totalRules; n++)
