@@ -162,9 +162,12 @@ namespace nasservices
                 // that argument only steers logging through m_bMockEditControl.
                 if (EnableAdvisor(userName, organizationGuid, advisorEnabled, false, advisorURL, advisorAuthToken, nAutoProcessingInterval))
                 {
-                    // Handlers are attached only after a successful enable, and this class
-                    // detaches none of them. Each successful Initialize therefore adds one more
-                    // subscription of each handler to the singleton.
+                    // Handlers are attached only after a successful enable. Any earlier
+                    // subscription is detached first, so each handler is subscribed once.
+                    CAPDWorkflowManager.GetInstance().FireCapdError -= new CAPDWorkflowManager.FireCapdErrorHandler(CapdErrorHandler);
+                    CAPDWorkflowManager.GetInstance().RefreshAdvisorWindow -= new CAPDWorkflowManager.RefreshAdvisorWindowHandler(RefreshAdvisorWindow);
+                    CAPDWorkflowManager.GetInstance().CapdGetLatestText -= new CAPDWorkflowManager.CapdGetLatestTextHandler(CapdGetLatestText);
+                    CAPDWorkflowManager.GetInstance().NumberOfAdviceChanged -= new CAPDWorkflowManager.NumberOfAdviceChangedHandler(NumberOfAdviceChanged);
                     CAPDWorkflowManager.GetInstance().FireCapdError += new CAPDWorkflowManager.FireCapdErrorHandler(CapdErrorHandler);
                     CAPDWorkflowManager.GetInstance().RefreshAdvisorWindow += new CAPDWorkflowManager.RefreshAdvisorWindowHandler(RefreshAdvisorWindow);
                     CAPDWorkflowManager.GetInstance().CapdGetLatestText += new CAPDWorkflowManager.CapdGetLatestTextHandler(CapdGetLatestText);
@@ -184,6 +187,11 @@ namespace nasservices
             {
                 DoWriteToDragonLog(string.Format("Uninitialize - Calling SDK enableCapd()"),
                     CapdLogLevel.Debug);
+
+                CAPDWorkflowManager.GetInstance().FireCapdError -= new CAPDWorkflowManager.FireCapdErrorHandler(CapdErrorHandler);
+                CAPDWorkflowManager.GetInstance().RefreshAdvisorWindow -= new CAPDWorkflowManager.RefreshAdvisorWindowHandler(RefreshAdvisorWindow);
+                CAPDWorkflowManager.GetInstance().CapdGetLatestText -= new CAPDWorkflowManager.CapdGetLatestTextHandler(CapdGetLatestText);
+                CAPDWorkflowManager.GetInstance().NumberOfAdviceChanged -= new CAPDWorkflowManager.NumberOfAdviceChangedHandler(NumberOfAdviceChanged);
 
                 // If the bridge is enabled, disable it.
                 CAPDWorkflowManager.GetInstance().disableCapd();
