@@ -24,6 +24,7 @@ using System.Xml;
 using STEP;
 using System.Xml.Serialization;
 using System.Runtime.Serialization.Json;
+using System.Globalization;
 
 namespace nasservices.REST
 {
@@ -110,7 +111,7 @@ namespace nasservices.REST
 				"https://{0}/NMS/Application/DragonMedical/SpeechObjectsSvc/v1/AutoTexts?locale={1}&touchedSince={2}&includeDisabled={3}&commandSet=none&withLists=false&skip={4}&take={5}",
 				RestComm.ServerAddress,
 				gsb.Locale,
-				gsb.TouchedSince,
+				Uri.EscapeDataString(gsb.TouchedSince.ToString("s", CultureInfo.InvariantCulture)),
 				gsb.IncludeDeleted,
 				gpd.StartingRow,
 				gpd.NumberRows);
@@ -159,7 +160,7 @@ namespace nasservices.REST
 				"https://{0}/NMS/Application/DragonMedical/SpeechObjectsSvc/v1/Commands?locale={1}&touchedSince={2}&includeDisabled={3}&commandSet=none&withLists=false&skip={4}&take={5}",
 				RestComm.ServerAddress,
 				gsb.Locale,
-				gsb.TouchedSince,
+				Uri.EscapeDataString(gsb.TouchedSince.ToString("s", CultureInfo.InvariantCulture)),
 				gsb.IncludeDeleted,
 				gpd.StartingRow,
 				gpd.NumberRows);
