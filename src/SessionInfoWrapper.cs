@@ -38,7 +38,7 @@ namespace nasservices
             {
                 // The setters in this class compare before writing. The net effect is the same as
                 // a plain assignment; the guard only skips writing an equal value.
-                if (!m_strSessionId.Equals(value))
+                if (!String.Equals(m_strSessionId, value))
                 {
                     m_strSessionId = value;
                 }
