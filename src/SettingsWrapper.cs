@@ -3636,7 +3636,7 @@ namespace nasservices {
 
         /// <summary>
         /// Loads the XML, deletes every element whose local name is in the list, at any depth and
-        /// in any namespace, and returns the document text as ASCII bytes. A name that is absent
+        /// in any namespace, and returns the document text as UTF-8 bytes. A name that is absent
         /// removes nothing. A load failure propagates to the wrapper; a failure on one name is
         /// logged only when tracing is on, and the remaining names are still processed.
         /// </summary>
@@ -3671,9 +3671,9 @@ namespace nasservices {
                 }
 
                 // The output is XDocument.ToString text, which leaves out the XML declaration,
-                // re-encoded as ASCII. The bytes can therefore differ from the input even when
+                // re-encoded as UTF-8. The bytes can therefore differ from the input even when
                 // nothing was removed.
-                returnBytes = System.Text.Encoding.ASCII.GetBytes(xmlSettings.ToString());
+                returnBytes = System.Text.Encoding.UTF8.GetBytes(xmlSettings.ToString());
                 DragonLog.Log(String.Format("[NMS]: Trimmed new settings from XML before sending to older NMS"));
             }
 
