@@ -121,7 +121,8 @@ namespace nasservices
                         // The XPath uses the prefix bound just above. Matching is by namespace
                         // URI, so it finds the element whatever prefix the server uses.
                         XmlNode tmp = doc.SelectSingleNode("//a:InterfaceType/text()", m);
-                        sStatus = tmp.Value;
+                        if (tmp != null)
+                            sStatus = tmp.Value;
 
                         //
                         // NMS version is an optional parameter used to check compatibility
@@ -189,6 +190,7 @@ namespace nasservices
 
                 // An empty logon requests log-in with Windows credentials,
                 // which is only available on the wsHttpMessage deployment mode.
+                m_bIsWindowsAuth = false;
                 if (logon.Length == 0)
                 {
                     if (m_sDeploymentMode == "wsHttpMessage")
@@ -282,23 +284,27 @@ namespace nasservices
                 // The typed faults are caught before the general Exception. Each one records its
                 // own message format and then rethrows with "throw;", which keeps the original
                 // stack.
-                m_authWrapper.LastError = String.Format("Service Fault: {0}", fse.Detail.Description);
+                if (m_authWrapper != null)
+                    m_authWrapper.LastError = String.Format("Service Fault: {0}", fse.Detail.Description);
                 throw;
             }
             catch (FaultException<ParameterFault> fpe)
             {
-                m_authWrapper.LastError = String.Format("Parameter Fault: {0} {1}", fpe.Detail.ParameterName, fpe.Detail.ErrorDescription);
+                if (m_authWrapper != null)
+                    m_authWrapper.LastError = String.Format("Parameter Fault: {0} {1}", fpe.Detail.ParameterName, fpe.Detail.ErrorDescription);
                 throw;
             }
             catch (WebException fwe)
             {
-                m_authWrapper.LastError = String.Format("WebException: {0}", fwe.ToString());
+                if (m_authWrapper != null)
+                    m_authWrapper.LastError = String.Format("WebException: {0}", fwe.ToString());
                 throw;
             }
             catch (Exception e)
             {
                 // other faults
-                m_authWrapper.LastError = e.ToString();
+                if (m_authWrapper != null)
+                    m_authWrapper.LastError = e.ToString();
                 throw;
             }
         }
