@@ -360,6 +360,7 @@ namespace nasservices
                         ISelectAutoTextsResult results = ac.SelectAutoTexts(sb, pd);
                         if (results != null)
                         {
+                            blockQueryRecommended = false;
                             if (results.NumAutoTexts > 0)
                             {
                                 // A new list is created only when none exists or it is empty, so
@@ -489,8 +490,8 @@ namespace nasservices
                             }
 
                             // The command section of the same page is handled the same way, with
-                            // false passed to its accessors. This section also decides whether the
-                            // loop continues.
+                            // false passed to its accessors. The loop goes on while either section
+                            // returned a full page.
                             if (results.NumOfCommands > 0)
                             {
                                 if (_autoTexts == null || _autoTexts.Count == 0)
@@ -587,14 +588,14 @@ namespace nasservices
 
                                 autoTextsProcessed += results.NumOfCommands;
                                 // check to see if we need to run another search block
-                                if (results.NumOfCommands == ac.SearchBlockPageSize)
+                                if (results.NumOfCommands == ac.SearchBlockPageSize && !blockQueryRecommended)
                                 {  // There are more records to retrieve, continue querying for autoTexts until that's no longer true
                                     blockQueryRecommended = true;
                                     pd.StartingRow += ac.SearchBlockPageSize;
                                     searchBlock++;
                                     DragonLog.Log(String.Format("[Command Sharing] -- Current search block returned a full block size of {0} autoTexts.  Incrementing starting row to {1} to check for more autoTexts.  Search block is now: {2}", pd.NumberRows, pd.StartingRow, searchBlock));
                                 }
-                                else
+                                else if (!blockQueryRecommended)
                                 {
                                     blockQueryRecommended = false;
                                     break;
@@ -603,8 +604,11 @@ namespace nasservices
                             else
                             {
                                 DragonLog.Log(String.Format("[Command Sharing] -- No (non-autoText) commands returned in current search block"));
-                                blockQueryRecommended = false;
-                                break;
+                                if (!blockQueryRecommended)
+                                {
+                                    blockQueryRecommended = false;
+                                    break;
+                                }
                             }
                         }
                         else
@@ -658,7 +662,7 @@ namespace nasservices
                 {
                     if (sAbortEventName != null && sAbortEventName.Length > 0)
                     {
-                        EventWaitHandle abortEvent = EventWaitHandle.OpenExisting(sAbortEventName);
+                        using (EventWaitHandle abortEvent = EventWaitHandle.OpenExisting(sAbortEventName))
                         // A timeout of zero tests the event's state and returns at once, so the
                         // download is never blocked here.
                         if (abortEvent.WaitOne(0))
