@@ -304,8 +304,8 @@ namespace nasservices
         }
         
         /// <summary>
-        /// Null or empty names change nothing. Every key that starts with strProfileName is
-        /// removed, both from the working list and from the stored blob.
+        /// Null or empty names change nothing. Every key that starts with strProfileName followed
+        /// by " - " is removed, both from the working list and from the stored blob.
         /// </summary>
         public void ClearProfileTimestamps (string strProfileName)
         {
@@ -315,9 +315,9 @@ namespace nasservices
             }
             String strVocAddonToken = strProfileName + " - ";
             //Remove timestamps from Active time stamps list that are associated to the user profile
-            m_activeTimestamps.RemoveAll( e => e.Key.StartsWith( strProfileName ) );
+            m_activeTimestamps.RemoveAll( e => e.Key.StartsWith( strVocAddonToken ) );
 
-            int currentKeyIndex = ( m_dragonWordsTimestamp != null && m_dragonWordsTimestamp.Entries != null ) ? Array.FindIndex( m_dragonWordsTimestamp.Entries, item => item.Key.StartsWith( strProfileName ) ) : -1;
+            int currentKeyIndex = ( m_dragonWordsTimestamp != null && m_dragonWordsTimestamp.Entries != null ) ? Array.FindIndex( m_dragonWordsTimestamp.Entries, item => item.Key.StartsWith( strVocAddonToken ) ) : -1;
             bool bProfileRemoved = false;
             // The search is repeated after each removal because the array is rebuilt and indexes
             // shift. The loop ends when no key matches or Entries has become null.
@@ -325,7 +325,7 @@ namespace nasservices
             {
                 bProfileRemoved = true;
                 RemoveTimestampEntryByIndex( currentKeyIndex );
-                currentKeyIndex = ( m_dragonWordsTimestamp.Entries != null ) ? Array.FindIndex( m_dragonWordsTimestamp.Entries, item => item.Key.StartsWith( strProfileName ) ) : -1;
+                currentKeyIndex = ( m_dragonWordsTimestamp.Entries != null ) ? Array.FindIndex( m_dragonWordsTimestamp.Entries, item => item.Key.StartsWith( strVocAddonToken ) ) : -1;
             }
 
             // The blob is uploaded only when something was actually removed from it. Removals made
@@ -737,7 +737,8 @@ namespace nasservices
             //After the resync, the normal words timestamp is the same as the deleted words timestamp.
             //We don't use the existing functionality because that may potentially break other clients.
 
-            DragonWordsTimeStampEntry currentEntry = m_activeTimestamps.Find( item => item.Key == vocName );
+            List<DragonWordsTimeStampEntry> resyncList = m_bAutomaticallyActivateTimestamps ? m_activeTimestamps : m_updatedTimestamps;
+            DragonWordsTimeStampEntry currentEntry = resyncList.Find( item => item.Key == vocName );
             if( currentEntry != null )
             {
                 // Copying the normal timestamp into the deleted one makes the next deleted-words
@@ -896,8 +897,8 @@ namespace nasservices
 
         /// <summary>
         /// Writes to the working list, or in deferred mode to m_updatedTimestamps, which
-        /// _RetrieveWords has created before calling here. A missing entry is added with only its
-        /// key set, and only the timestamp for eSearchType is changed.
+        /// _RetrieveWords has created before calling here. A missing entry is added as a copy of
+        /// the working entry, and only the timestamp for eSearchType is changed.
         /// </summary>
         private void UpdateTimestamp( string vocName, DateTime newTimestamp, WordState eSearchType )
         {
@@ -912,7 +913,7 @@ namespace nasservices
             // warning branch is not reached.
             if( tsList.Any( item => item.Key == vocName ) == false )
             {
-                DragonWordsTimeStampEntry newEntry = new DragonWordsTimeStampEntry();
+                DragonWordsTimeStampEntry newEntry = CreateNewTimestampEntry( m_activeTimestamps.Find( item => item.Key == vocName ) );
                 newEntry.Key = vocName;
                 tsList.Add( newEntry );
             }
