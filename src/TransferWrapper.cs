@@ -384,7 +384,7 @@ namespace nasservices
 
             // Opens the source with shared read and write access, as IsFileReadable does, so
             // another process can keep the file open for writing while it is compressed.
-            using (System.IO.FileStream fileIn = System.IO.File.Open(sFileIn, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite))
+            using (System.IO.FileStream fileIn = System.IO.File.Open(sFileIn, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
             {
                 // The range is checked again against the length of the stream as opened, so a file
                 // that shrank after the caller's checks is rejected here.
@@ -479,10 +479,10 @@ namespace nasservices
 
             try
             {
-                // Asks for read and write access while letting other handles read and write; a
+                // Asks for read access while letting other handles read and write; a
                 // missing file throws FileNotFoundException, which derives from IOException and so
                 // also yields false.
-                fileStream = File.Open(filename, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+                fileStream = File.Open(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             }
             catch (IOException)
             {
