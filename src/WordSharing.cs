@@ -132,7 +132,14 @@ namespace nasservices
             SpeechWordClient speechWordClient = _getSpeechWordClient();
             if (speechWordClient != null)
             {
-                speechWordClient.ApplyBatchWordsToDragonProfiles();
+                try
+                {
+                    speechWordClient.ApplyBatchWordsToDragonProfiles();
+                }
+                finally
+                {
+                    _closeSpeechWordClient(speechWordClient);
+                }
             }
             else
             {
@@ -177,6 +184,8 @@ namespace nasservices
             // Outer loop sends one SOAP call per batch; the inner loop keeps advancing the shared
             // index i. For example, 120 jobs with nMaxUpload 50 go out as batches of 50, 50 and
             // 20.
+            try
+            {
             while (i < jobList.Count)
             {
                 nCurrentCount = 0;
@@ -230,6 +239,11 @@ namespace nasservices
                     out_nLastSuccessfulJobID = jobList[nUploadCount - 1].ID;
                 }
             }
+            }
+            finally
+            {
+                _closeSpeechWordClient(speechWordClient);
+            }
 
             // Generate result message
             if (nUploadCount == 0)
@@ -269,6 +283,8 @@ namespace nasservices
                 throw new InvalidOperationException();
             }
 
+            try
+            {
             // Parameter checks
             if (sb == null || pd == null)
             {
@@ -336,6 +352,11 @@ namespace nasservices
             }
 
             return new SelectSpeechWordsResult(wordItemList, dtCurrentServerTime);
+            }
+            finally
+            {
+                _closeSpeechWordClient(speechWordClient);
+            }
 
         }
 
@@ -352,6 +373,29 @@ namespace nasservices
                 // there is no client factory; callers check for that null.
                 SpeechWordClient speechWordClient = (_clients != null) ? _clients.createSpeechWordClient() : null;
                 return speechWordClient;
+            }
+        }
+
+        /// <summary>
+        /// Closes a SpeechWordClient after use, aborting it if it cannot be closed cleanly.
+        /// </summary>
+        private static void _closeSpeechWordClient(SpeechWordClient speechWordClient)
+        {
+            if (speechWordClient == null)
+            {
+                return;
+            }
+            try
+            {
+                speechWordClient.Close();
+            }
+            catch (CommunicationException)
+            {
+                speechWordClient.Abort();
+            }
+            catch (TimeoutException)
+            {
+                speechWordClient.Abort();
             }
         }
     }
