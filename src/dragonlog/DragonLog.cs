@@ -20,6 +20,7 @@ namespace nasservices.dragonlog
         /// Shared by every caller; any value other than 0 stops further initialization attempts.
         /// </summary>
         private static int _hookInitializeLogStatus = 0;
+        private static readonly object _initLock = new object();
 
         /// <summary>
         /// Strings are marshalled as UTF-16 and the caller cleans the stack, as the Cdecl
@@ -43,6 +44,7 @@ namespace nasservices.dragonlog
             // never reaches the code being logged.
             try
             {
+                lock (_initLock)
                 if (_hookInitializeLogStatus == 0)                  // Initialize if not already initialized / attempted.
                 {
                     _hookInitializeLogStatus = 2;                   // 2 is to indicate that initialize has been attempted. Set the log status to something other than 0 to avoid multi threads.
