@@ -191,6 +191,7 @@ namespace nasservices.nmsjobmanager
         {
             if (m_JobDelegates != null)
             {
+                bool bUninitialize = false;
                 lock (m_QSync)
                 {
                     // Removing a type that has no handler does nothing, since Dictionary.Remove
@@ -203,9 +204,14 @@ namespace nasservices.nmsjobmanager
                     {
                         m_JobDelegates = null;
 
-                        //automatically uninitialize the job manager once no delegates remain
-                        Uninitialize();
+                        bUninitialize = true;
                     }
+                }
+
+                //automatically uninitialize the job manager once no delegates remain
+                if (bUninitialize)
+                {
+                    Uninitialize();
                 }
             }
         }
@@ -521,16 +527,19 @@ namespace nasservices.nmsjobmanager
                         m_WorkerThread = null;
                     }
 
+                    m_ExitEvent.Close();
                     m_ExitEvent = null;
                 }
 
                 if (m_ThreadInitCompleteEvent != null)
                 {
+                    m_ThreadInitCompleteEvent.Close();
                     m_ThreadInitCompleteEvent = null;
                 }
 
                 if (m_DbMutex != null)
                 {
+                    m_DbMutex.Close();
                     m_DbMutex = null;
                 }
                 // With the path fields cleared, the next start needs UserCacheRoot set again.
@@ -548,6 +557,7 @@ namespace nasservices.nmsjobmanager
 
                 if (m_JobAddedEvent != null)
                 {
+                    m_JobAddedEvent.Close();
                     m_JobAddedEvent = null;
                 }
 
@@ -843,8 +853,8 @@ namespace nasservices.nmsjobmanager
                 // exit (0) wins over a new job (1).
                 WaitHandle[] waitHandles = { m_ExitEvent, m_JobAddedEvent };
 
-                // Incremented on each SQLiteException and reset only after a rebuild; a successful
-                // pass does not reset it.
+                // Incremented on each SQLiteException and reset after a rebuild or a completed
+                // request.
                 int consecutiveCacheErrorCnt = 0;
 
                 const int n10MaxCacheErrorsAllowed = 10;
@@ -1119,6 +1129,8 @@ namespace nasservices.nmsjobmanager
                         
 
                         DragonLog.Log(string.Format("Job thread - Completed request number {0}. JobType: {1}.  (Duration: {2})  (Job: {3}, Elapsed: {4})", nCurrentRequestNumber, Enum.GetName(typeof(JobType), currentJobTtype), strOpDuration, jobsCompletedInRequest, strTotalTime));
+
+                        consecutiveCacheErrorCnt = 0;
                     }
                     catch (SQLiteException ex)
                     {
