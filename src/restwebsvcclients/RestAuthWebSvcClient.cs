@@ -1633,9 +1633,9 @@ namespace nasservices.restwebsvcclients
                             "RestAuthWebSvcClient.ChangePassword2 - Error: Unable to get response data for ChangePassword request.",
                             String.Empty));
 
-                        // Failure is reported by throwing with the server's description, so the
-                        // method never returns false.
-                        throw new Exception(requestState.NMSExceptionDetail.Description);
+                        // Failure is reported by throwing with the server's description, or the
+                        // transport error when there is none, so the method never returns false.
+                        throw new Exception(null != requestState.NMSExceptionDetail ? requestState.NMSExceptionDetail.Description : (null != requestState.WebException ? requestState.WebException.Message : "Unable to get response data for ChangePassword request."));
                     }
                 }
             }
@@ -1656,7 +1656,7 @@ namespace nasservices.restwebsvcclients
             {
                 // The login name goes into the query string. The header carries the user name with
                 // an empty password, and an empty user name gives an empty header.
-                string strRequest = String.Format("https://{0}/NMS/Platform/AuthenticationSvc/v2/PasswordResetKey?nmsLogin={1}", sServer, sUserName);
+                string strRequest = String.Format("https://{0}/NMS/Platform/AuthenticationSvc/v2/PasswordResetKey?nmsLogin={1}", sServer, Uri.EscapeDataString(sUserName ?? String.Empty));
 
                 RestAuthMgr rMgr = new RestAuthMgr(sUserName, "");
                 string credentials = rMgr.PreCredentialsAuthorization;
