@@ -175,12 +175,13 @@ namespace nasservices
                 // Splits at the first delimiter only. For "read\\reed", IndexOf gives 4, so the
                 // written form is Substring(0,4) "read" and the spoken form starts at 4+2=6,
                 // giving "reed". For "a\\b\\c", the spoken form becomes "b\\c". With no delimiter,
-                // only the written form is set and the spoken form keeps its earlier value. The
+                // the written form is set and the spoken form is cleared. The
                 // value must not be null.
                 int iDelimiter = value.IndexOf(Delimiter);
                 if (iDelimiter == -1)
                 {
                     _writtenForm = value;
+                    _spokenForm = null;
                 }
                 else
                 {
