@@ -11,4 +11,14 @@ public class DgnUtilitiesTests
         Assert.Equal(15, DgnUtilities.createObjectFromBytes<DragonAllSettings>(bytes).StatisticsInterval);
         Assert.Null(DgnUtilities.createObjectFromBytes<DragonAllSettings>(new byte[0]));
     }
+
+    [Fact]
+    public void FormattingRulesCopyGrowsAShorterUserRuleList()
+    {
+        var all = new DragonAllSettingsFormatingGeneralRules { Rules = new[] { new DragonAllSettingsFormatingGeneralRulesFormatRule(), new DragonAllSettingsFormatingGeneralRulesFormatRule() } };
+        var user = new DragonUserSettingsFormatingGeneralRules { Rules = new[] { new DragonUserSettingsFormatingGeneralRulesFormatRule() } };
+        DgnUtilities.CopyFormattingSettings(all, user);
+        Assert.Equal(2, user.Rules.Length);
+        Assert.NotNull(user.Rules[1]);
+    }
 }

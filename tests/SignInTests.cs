@@ -49,13 +49,14 @@ public class SignInTests
     [Fact]
     public void ChangedPasswordSignsInAndWrongCurrentPasswordThrows()
     {
-        using (var server = new StandInServer("alice:secret:" + StandInServer.LicenseType))
+        using (var server = new StandInServer("alice:secret:" + StandInServer.LicenseType, "bob+smith:pw:" + StandInServer.LicenseType))
         {
             IAuthenticationSvc auth = Start(server);
             Assert.Throws<Exception>(() => auth.ChangePassword2(server.Address, "alice", "wrong", "new1"));
             Assert.True(auth.ChangePassword2(server.Address, "alice", "secret", "new1"));
             Assert.True(auth.OpenSession(server.Address, "tests", "alice", "new1", StandInServer.LicenseType, true, null, null, null).Valid);
             Assert.True(auth.ResetPassword(server.Address, "alice"));
+            Assert.True(auth.ResetPassword(server.Address, "bob+smith"));
             Assert.False(auth.ResetPassword(server.Address, "nobody"));
         }
     }

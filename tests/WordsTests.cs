@@ -112,6 +112,8 @@ public class WordsTests
                 Assert.True(words.DownloadTimestamps());
                 words.ClearActiveTimestamps();
                 Assert.True(words.TimestampExists(Voc));
+                words.ClearProfileTimestamps("ali");
+                Assert.True(words.TimestampExists(Voc));
             }
             finally
             {
