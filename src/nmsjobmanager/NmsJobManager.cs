@@ -52,7 +52,7 @@ namespace nasservices.nmsjobmanager
         /// Passed to TimeSpan(long), which counts 100-nanosecond ticks, so 100,000,000 ticks gives
         /// a wait limit of 10 seconds.
         /// </summary>
-        const long n100Milliseconds = 100000000;
+        const long n10SecondsInTicks = 100000000;
 
         /// <summary>
         /// Manual-reset, so once Uninitialize sets it, it stays signaled for every later WaitAny
@@ -308,7 +308,7 @@ namespace nasservices.nmsjobmanager
 
                         // Waits for the shared database mutex with a 10-second limit (100,000,000
                         // ticks).
-                        rm.Wait(new TimeSpan(n100Milliseconds));
+                        rm.Wait(new TimeSpan(n10SecondsInTicks));
 
                         using (var m_dbConnection = new SQLiteConnection(m_strDbConnectionString))
                         {
@@ -629,7 +629,7 @@ namespace nasservices.nmsjobmanager
         private void DeleteCachedJobs(List<ICacheable> jobs, long nLastIdToRemove = -1)
         {
             // The number of deletes per transaction, as the loop below uses it: 250.
-            const int n1hundredJobs = 250;
+            const int n250Jobs = 250;
 
             //Delete jobs from the database
             int jobTimerIdx = 0;
@@ -642,7 +642,7 @@ namespace nasservices.nmsjobmanager
                 {
                     //Wait for access to shared resource to become available. 
                     //Time-out after 100 ms and try again
-                    m.Wait(new TimeSpan(n100Milliseconds));
+                    m.Wait(new TimeSpan(n10SecondsInTicks));
 
                     using (var m_dbConnection = new SQLiteConnection(m_strDbConnectionString))
                     {
@@ -655,7 +655,7 @@ namespace nasservices.nmsjobmanager
 
                             // The post-decrement counts from 250 down to 1 and stops before going
                             // past 0, so each transaction holds at most 250 deletes.
-                            for (int jobCountPerTransactionIdx = n1hundredJobs; (jobTimerIdx < jobs.Count) && (jobCountPerTransactionIdx-- > 0); jobTimerIdx++)
+                            for (int jobCountPerTransactionIdx = n250Jobs; (jobTimerIdx < jobs.Count) && (jobCountPerTransactionIdx-- > 0); jobTimerIdx++)
                             {
                                 ICacheable cacheable = jobs[jobTimerIdx];
                                 long id = cacheable.ID;
@@ -718,7 +718,7 @@ namespace nasservices.nmsjobmanager
             {
                 //Wait for access to shared resource to become available. 
                 //Time-out after 100 ms and try again
-                m.Wait(new TimeSpan(n100Milliseconds));
+                m.Wait(new TimeSpan(n10SecondsInTicks));
 
                 using (var dbConn = new SQLiteConnection(m_strDbConnectionString))
                 {
@@ -1230,7 +1230,7 @@ namespace nasservices.nmsjobmanager
             {
                 //Wait for access to shared resource to become available. 
                 //Time-out after 100 ms and try again
-                m.Wait(new TimeSpan(n100Milliseconds));
+                m.Wait(new TimeSpan(n10SecondsInTicks));
 
                 using (var dbConn = new SQLiteConnection(m_strDbConnectionString))
                 {
@@ -1341,7 +1341,7 @@ namespace nasservices.nmsjobmanager
 
                         try
                         {
-                            m.Wait(new TimeSpan(n100Milliseconds));
+                            m.Wait(new TimeSpan(n10SecondsInTicks));
 
                             m_dbConnection = new SQLiteConnection(m_strDbConnectionString);
 
